@@ -1,0 +1,55 @@
+using System.Collections.ObjectModel;
+using System.Runtime.InteropServices;
+using DBWalletDotNet;
+using SFlT1tjufsINCN4CsgkU69MBbJ2f;
+
+#region SuppressWarnings
+
+#pragma warning disable 1591 // Warning CS1591: Missing XML comment for publicly visible type or member
+
+#endregion SuppressWarnings
+
+namespace TemplateWallet
+{
+	sealed class TemplateWalletAccess : WalletBase
+	{
+		public TemplateWalletAccess()
+		{
+			// search becomes true only once the object set is assigned. If the constructor throws,
+			// Dispose(true) releases what was built before the exception propagates.
+			bool search = false;
+
+			try 
+			{
+				// Initialize all the object sets
+				oSets_Wallet = new TemplateSet(this);
+
+				search = true;
+			}
+			finally 
+			{
+				// If an exception occurred, Close all object sets and free memory
+				if (!search)
+					Dispose(true);
+			}
+		}
+
+		[return: MarshalAs(UnmanagedType.U1)]
+		public static bool UpgradeWallet(string backupFolder, DBWalletDotNet.ProvidePassword providePassword)
+        {
+			ReadOnlyCollection<string> messages = null;
+			// Upgrades the file at Templates.Path, not at an instance path, and discards the
+			// upgrade messages.
+			return UpgradeWalletToCurrentVersion(Templates.Path, backupFolder, providePassword, true, out messages);
+		}
+
+		#region TemplateWalletAccess methods
+
+		public TemplateSet TemplateCards
+		{
+			// The cast holds because the constructor always assigns a TemplateSet here.
+			get { return (TemplateSet)oSets_Wallet; }
+		}
+		#endregion TemplateWalletAccess methods
+	}
+}
