@@ -63,7 +63,7 @@ namespace DBWalletDotNet
             CardKind? cardKind = Kind;
             if (!cardKind.HasValue)
             {
-                throw ExceptionHub.Exceptions.InvalidOperation(345u);
+                throw ExceptionHub.Exceptions.OperationError(345u);
             }
             // The field id is truncated to 16 bits before the native lookup.
             return (FieldKind)NativeMethods.GetDefaultFieldKind((int)Kind.Value, (ushort)fieldId);
@@ -75,7 +75,7 @@ namespace DBWalletDotNet
             // here. The native type is set before searching so the lookup uses this card's kind.
             if (!kind.HasValue)
             {
-                throw ExceptionHub.Exceptions.InvalidOperation(345u);
+                throw ExceptionHub.Exceptions.OperationError(345u);
             }
             EnsureLoaded();
             ThrowIfNotOk("DDCardRec::SetType", NativeMethods.SetType(nativeHandle, (short)kind.Value));
@@ -264,7 +264,7 @@ namespace DBWalletDotNet
                 {
                     if (kind.HasValue)
                     {
-                        throw ExceptionHub.Exceptions.InvalidOperation(412u);
+                        throw ExceptionHub.Exceptions.OperationError(412u);
                     }
                     kind = value;
                     kindChanged = true;
@@ -470,7 +470,7 @@ namespace DBWalletDotNet
         {
             get
             {
-                return NativeMethods.GetShortField((RecordBase*)nativeHandle, 16) == 0 ? ViewKind.Standard : ViewKind.Flex;
+                return NativeMethods.GetShortField((RecordBase*)nativeHandle, 16) == 0 ? ViewKind.Card : ViewKind.Flex;
             }
             set
             {
@@ -484,7 +484,7 @@ namespace DBWalletDotNet
         {
             get
             {
-                return GetShowFlag(4) ? CornerShape.Rounded : CornerShape.Square;
+                return GetShowFlag(4) ? CornerShape.Rounded : CornerShape.Squared;
             }
             set
             {
@@ -563,7 +563,7 @@ namespace DBWalletDotNet
             {
                 // A set flag means Standard. InitializeNew sets it for new non-shortcut cards, so
                 // those start with the standard appearance.
-                return GetShowFlag(128) ? CardAppearanceType.Standard : CardAppearanceType.Custom;
+                return GetShowFlag(128) ? CardAppearanceType.Standard : CardAppearanceType.Legacy;
             }
             set
             {
@@ -647,13 +647,13 @@ namespace DBWalletDotNet
             // The generic slot cannot hold a linked file; only embedded files are allowed there.
             if (slot == FileAttachmentSlot.Generic && type == FileAttachmentKind.Linked)
             {
-                throw ExceptionHub.Exceptions.Argument(427u);
+                throw ExceptionHub.Exceptions.ArgumentError(427u);
             }
             // Paths longer than 260 characters, the classic Windows MAX_PATH, are rejected before
             // anything is recorded.
             if (path.Length > 260)
             {
-                throw ExceptionHub.Exceptions.Argument(438u);
+                throw ExceptionHub.Exceptions.ArgumentError(438u);
             }
             // Nothing is written to the native record here; the path, kind and cleared delete flag
             // stay pending on this instance.
@@ -702,7 +702,7 @@ namespace DBWalletDotNet
         {
             if ((int)kind < 0 || (int)kind > 31)
             {
-                throw ExceptionHub.Exceptions.Argument(111u);
+                throw ExceptionHub.Exceptions.ArgumentError(111u);
             }
             return new string(NativeMethods.GetKindDescription((short)kind));
         }
@@ -711,7 +711,7 @@ namespace DBWalletDotNet
         {
             get
             {
-                Categories categories = owner.Wallet.Categories;
+                Categories categories = owner.OwnerWallet.Categories;
                 long categoryId = NativeMethods.GetLong64Field((RecordBase*)nativeHandle, 40961);
                 List<long> ancestors = new List<long>();
                 // Walks parent links until id 0. Inserting at the front puts the root first; for
@@ -797,7 +797,7 @@ namespace DBWalletDotNet
             // 32868) fall in that range. 40966 does not.
             if ((fieldId & 61440) != 32768)
             {
-                throw ExceptionHub.Exceptions.Argument(346u);
+                throw ExceptionHub.Exceptions.ArgumentError(346u);
             }
             string value = GetFieldValue(fieldId);
             // A missing field leaves the clipboard untouched. Date fields are copied as a short
@@ -877,6 +877,10 @@ namespace DBWalletDotNet
                 }
                 return new string(name);
             }
+            internal set
+            {
+                SetText(32783, value);
+            }
         }
 
         public bool IsEmergencyResetCard
@@ -949,7 +953,7 @@ namespace DBWalletDotNet
             }
             if (result != 0)
             {
-                throw ExceptionHub.Exceptions.NativeFailure(function, result);
+                throw ExceptionHub.Exceptions.NativeError(function, result);
             }
         }
 
@@ -994,69 +998,69 @@ namespace DBWalletDotNet
                 switch (Kind.Value)
                 {
                     case CardKind.CreditCard:
-                        return Fields.CreditCard.DetailFields;
+                        return Fields.CreditCard.BlobFieldIds;
                     case CardKind.BankAccount:
-                        return Fields.BankAccount.DetailFields;
+                        return Fields.BankAccount.BlobFieldIds;
                     case CardKind.Freeform:
-                        return Fields.Freeform.DetailFields;
+                        return Fields.Freeform.BlobFieldIds;
                     case CardKind.Contact:
-                        return Fields.Contact.DetailFields;
+                        return Fields.Contact.BlobFieldIds;
                     case CardKind.Password:
-                        return Fields.Password.DetailFields;
+                        return Fields.Password.BlobFieldIds;
                     case CardKind.Passport:
-                        return Fields.Passport.DetailFields;
+                        return Fields.Passport.BlobFieldIds;
                     case CardKind.Car:
-                        return Fields.Car.DetailFields;
+                        return Fields.Car.BlobFieldIds;
                     case CardKind.Health:
-                        return Fields.Health.DetailFields;
+                        return Fields.Health.BlobFieldIds;
                     case CardKind.SocialSecurity:
-                        return Fields.SocialSecurity.DetailFields;
+                        return Fields.SocialSecurity.BlobFieldIds;
                     case CardKind.DriversLicense:
-                        return Fields.DriversLicense.DetailFields;
+                        return Fields.DriversLicense.BlobFieldIds;
                     case CardKind.Library:
-                        return Fields.Library.DetailFields;
+                        return Fields.Library.BlobFieldIds;
                     case CardKind.MembershipInfo:
-                        return Fields.MembershipInfo.DetailFields;
+                        return Fields.MembershipInfo.BlobFieldIds;
                     case CardKind.CallingCard:
-                        return Fields.CallingCard.DetailFields;
+                        return Fields.CallingCard.BlobFieldIds;
                     case CardKind.Voter:
-                        return Fields.Voter.DetailFields;
+                        return Fields.Voter.BlobFieldIds;
                     case CardKind.Insurance:
-                        return Fields.Insurance.DetailFields;
+                        return Fields.Insurance.BlobFieldIds;
                     case CardKind.Voicemail:
-                        return Fields.Voicemail.DetailFields;
+                        return Fields.Voicemail.BlobFieldIds;
                     case CardKind.Clothes:
-                        return Fields.Clothes.DetailFields;
+                        return Fields.Clothes.BlobFieldIds;
                     case CardKind.GeneralPurpose:
-                        return Fields.GeneralPurpose.DetailFields;
+                        return Fields.GeneralPurpose.BlobFieldIds;
                     case CardKind.Note:
-                        return Fields.Note.DetailFields;
+                        return Fields.Note.BlobFieldIds;
                     case CardKind.SerialNumber:
-                        return Fields.SerialNumber.DetailFields;
+                        return Fields.SerialNumber.BlobFieldIds;
                     case CardKind.Picture:
-                        return Fields.Picture.DetailFields;
+                        return Fields.Picture.BlobFieldIds;
                     case CardKind.CombinationLock:
-                        return Fields.CombinationLock.DetailFields;
+                        return Fields.CombinationLock.BlobFieldIds;
                     case CardKind.SoftwareSerialNumber:
-                        return Fields.SoftwareSerialNumber.DetailFields;
+                        return Fields.SoftwareSerialNumber.BlobFieldIds;
                     case CardKind.Website:
-                        return Fields.Website.DetailFields;
+                        return Fields.Website.BlobFieldIds;
                     case CardKind.Prescription:
-                        return Fields.Prescription.DetailFields;
+                        return Fields.Prescription.BlobFieldIds;
                     case CardKind.Id:
-                        return Fields.Id.DetailFields;
+                        return Fields.Id.BlobFieldIds;
                     case CardKind.Emergency:
-                        return Fields.Emergency.DetailFields;
+                        return Fields.Emergency.BlobFieldIds;
                     case CardKind.LensPrescription:
-                        return Fields.LensPrescription.DetailFields;
+                        return Fields.LensPrescription.BlobFieldIds;
                     case CardKind.ContactLensPrescription:
-                        return Fields.ContactLensPrescription.DetailFields;
+                        return Fields.ContactLensPrescription.BlobFieldIds;
                     case CardKind.CellPhone:
-                        return Fields.CellPhone.DetailFields;
+                        return Fields.CellPhone.BlobFieldIds;
                     case CardKind.Email:
-                        return Fields.Email.DetailFields;
+                        return Fields.Email.BlobFieldIds;
                     case CardKind.InternetServiceProvider:
-                        return Fields.InternetServiceProvider.DetailFields;
+                        return Fields.InternetServiceProvider.BlobFieldIds;
                 }
             }
             // Thrown both when no kind is set and when the kind has no field table.
@@ -1071,69 +1075,69 @@ namespace DBWalletDotNet
                 switch (Kind.Value)
                 {
                     case CardKind.CreditCard:
-                        return Fields.CreditCard.FaceFields;
+                        return Fields.CreditCard.StringFieldIds;
                     case CardKind.BankAccount:
-                        return Fields.BankAccount.FaceFields;
+                        return Fields.BankAccount.StringFieldIds;
                     case CardKind.Freeform:
-                        return Fields.Freeform.FaceFields;
+                        return Fields.Freeform.StringFieldIds;
                     case CardKind.Contact:
-                        return Fields.Contact.FaceFields;
+                        return Fields.Contact.StringFieldIds;
                     case CardKind.Password:
-                        return Fields.Password.FaceFields;
+                        return Fields.Password.StringFieldIds;
                     case CardKind.Passport:
-                        return Fields.Passport.FaceFields;
+                        return Fields.Passport.StringFieldIds;
                     case CardKind.Car:
-                        return Fields.Car.FaceFields;
+                        return Fields.Car.StringFieldIds;
                     case CardKind.Health:
-                        return Fields.Health.FaceFields;
+                        return Fields.Health.StringFieldIds;
                     case CardKind.SocialSecurity:
-                        return Fields.SocialSecurity.FaceFields;
+                        return Fields.SocialSecurity.StringFieldIds;
                     case CardKind.DriversLicense:
-                        return Fields.DriversLicense.FaceFields;
+                        return Fields.DriversLicense.StringFieldIds;
                     case CardKind.Library:
-                        return Fields.Library.FaceFields;
+                        return Fields.Library.StringFieldIds;
                     case CardKind.MembershipInfo:
-                        return Fields.MembershipInfo.FaceFields;
+                        return Fields.MembershipInfo.StringFieldIds;
                     case CardKind.CallingCard:
-                        return Fields.CallingCard.FaceFields;
+                        return Fields.CallingCard.StringFieldIds;
                     case CardKind.Voter:
-                        return Fields.Voter.FaceFields;
+                        return Fields.Voter.StringFieldIds;
                     case CardKind.Insurance:
-                        return Fields.Insurance.FaceFields;
+                        return Fields.Insurance.StringFieldIds;
                     case CardKind.Voicemail:
-                        return Fields.Voicemail.FaceFields;
+                        return Fields.Voicemail.StringFieldIds;
                     case CardKind.Clothes:
-                        return Fields.Clothes.FaceFields;
+                        return Fields.Clothes.StringFieldIds;
                     case CardKind.GeneralPurpose:
-                        return Fields.GeneralPurpose.FaceFields;
+                        return Fields.GeneralPurpose.StringFieldIds;
                     case CardKind.Note:
-                        return Fields.Note.FaceFields;
+                        return Fields.Note.StringFieldIds;
                     case CardKind.SerialNumber:
-                        return Fields.SerialNumber.FaceFields;
+                        return Fields.SerialNumber.StringFieldIds;
                     case CardKind.Picture:
-                        return Fields.Picture.FaceFields;
+                        return Fields.Picture.StringFieldIds;
                     case CardKind.CombinationLock:
-                        return Fields.CombinationLock.FaceFields;
+                        return Fields.CombinationLock.StringFieldIds;
                     case CardKind.SoftwareSerialNumber:
-                        return Fields.SoftwareSerialNumber.FaceFields;
+                        return Fields.SoftwareSerialNumber.StringFieldIds;
                     case CardKind.Website:
-                        return Fields.Website.FaceFields;
+                        return Fields.Website.StringFieldIds;
                     case CardKind.Prescription:
-                        return Fields.Prescription.FaceFields;
+                        return Fields.Prescription.StringFieldIds;
                     case CardKind.Id:
-                        return Fields.Id.FaceFields;
+                        return Fields.Id.StringFieldIds;
                     case CardKind.Emergency:
-                        return Fields.Emergency.FaceFields;
+                        return Fields.Emergency.StringFieldIds;
                     case CardKind.LensPrescription:
-                        return Fields.LensPrescription.FaceFields;
+                        return Fields.LensPrescription.StringFieldIds;
                     case CardKind.ContactLensPrescription:
-                        return Fields.ContactLensPrescription.FaceFields;
+                        return Fields.ContactLensPrescription.StringFieldIds;
                     case CardKind.CellPhone:
-                        return Fields.CellPhone.FaceFields;
+                        return Fields.CellPhone.StringFieldIds;
                     case CardKind.Email:
-                        return Fields.Email.FaceFields;
+                        return Fields.Email.StringFieldIds;
                     case CardKind.InternetServiceProvider:
-                        return Fields.InternetServiceProvider.FaceFields;
+                        return Fields.InternetServiceProvider.StringFieldIds;
                 }
             }
             throw ExceptionHub.Exceptions.NotSupported(111u);
@@ -1335,7 +1339,7 @@ namespace DBWalletDotNet
                     labels = new uint[] { 358, 181, 182, 355, 180, 359, 360, 361, 362, 363, 364, 365, 366 };
                     break;
                 default:
-                    throw ExceptionHub.Exceptions.Argument(111u);
+                    throw ExceptionHub.Exceptions.ArgumentError(111u);
             }
             // Each kind's label table starts at field 32790. For example, a CreditCard field 32791
             // gives index 1 and label 171. Ids outside the table return 0, the same as the 0
@@ -1401,7 +1405,7 @@ namespace DBWalletDotNet
                 case CardKind.ContactLensPrescription:
                     return FormatDetailLabel(fieldId, 32814);
                 default:
-                    throw ExceptionHub.Exceptions.Argument(111u);
+                    throw ExceptionHub.Exceptions.ArgumentError(111u);
             }
         }
 
@@ -1413,7 +1417,7 @@ namespace DBWalletDotNet
             int offset = fieldId - firstCustomField;
             if (offset < 0)
             {
-                throw ExceptionHub.Exceptions.Argument(346u);
+                throw ExceptionHub.Exceptions.ArgumentError(346u);
             }
             return string.Format(CultureInfo.CurrentCulture, "Detail {0}", offset + 1);
         }
@@ -1447,7 +1451,7 @@ namespace DBWalletDotNet
                     if (cards != null && cards.Owner != null && !cards.Owner.IsReadOnly)
                     {
                         cards.Update(this);
-                        owner.Wallet.Commit();
+                        owner.OwnerWallet.Commit();
                     }
                     return FieldKind.Text;
                 }

@@ -177,7 +177,7 @@ namespace DBWalletDotNet
 
 			// Only IDs present as keys of ChildCategories are accepted here, so 0 is rejected
 			// unless it is such a key.
-			if (!OwnerWallet.Categories.ChildCategories.ContainsKey(categoryId))
+			if (!OwnerWallet.Categories.CategoryMap.ContainsKey(categoryId))
 				throw new ArgumentException(Resources.cszInvalidCategoryId, "categoryId");
 
 			return GetAllCardsInCategoryInternal(categoryId);
@@ -269,9 +269,9 @@ namespace DBWalletDotNet
 
 			switch (value.Value)
 			{
-				case CornerShape.Rounded:
+				case DBWalletDotNet.CornerShape.Rounded:
 					return 1;
-				case CornerShape.Squared:
+				case DBWalletDotNet.CornerShape.Squared:
 					return 2;
 				default:
 					throw new ArgumentException(Resources.cszInvalidEnum + value + " (CardShowHide).");
@@ -292,10 +292,10 @@ namespace DBWalletDotNet
 					return null;
 
 				case 1:
-					return CornerShape.Rounded;
+					return DBWalletDotNet.CornerShape.Rounded;
 
 				case 2:
-					return CornerShape.Squared;
+					return DBWalletDotNet.CornerShape.Squared;
 
 				default:
 					throw new ArgumentException(Resources.cszInvalidEnum + value + " (Card CornerShape).");
@@ -315,9 +315,9 @@ namespace DBWalletDotNet
 
 			switch (value.Value)
 			{
-				case ViewKind.Card:
+				case DBWalletDotNet.ViewKind.Card:
 					return 1;
-				case ViewKind.Flex:
+				case DBWalletDotNet.ViewKind.Flex:
 					return 2;
 				default:
 					throw new ArgumentException(Resources.cszInvalidEnum + value + " (CardViewKind).");
@@ -338,10 +338,10 @@ namespace DBWalletDotNet
 					return null;
 
 				case 1:
-					return ViewKind.Card;
+					return DBWalletDotNet.ViewKind.Card;
 
 				case 2:
-					return ViewKind.Flex;
+					return DBWalletDotNet.ViewKind.Flex;
 
 				default:
 					throw new ArgumentException(Resources.cszInvalidEnum + value + " (CardViewKind).");

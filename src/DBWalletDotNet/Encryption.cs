@@ -18,6 +18,14 @@ namespace DBWalletDotNet
     /// <summary>
     /// Add encryption for 256 bit key lengths (No XOR shuffle)
     /// </summary>
-    Aes256BitFips197
+    Aes256BitFips197,
+    /// <summary>
+    /// The protection used while the program runs under Wine.
+    /// </summary>
+    Wine,
+    /// <summary>
+    /// The Windows Data Protection API.
+    /// </summary>
+    DataProtectionAPI
   }
 }

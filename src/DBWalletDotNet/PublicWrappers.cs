@@ -168,7 +168,7 @@ namespace DBWalletDotNet
             {
                 // Accepts only the inclusive enum range Category through Logo9. Choosing a
                 // standard icon drops any custom one.
-                if (value >= StandardIcon.Category && value <= StandardIcon.Logo9)
+                if (value >= StandardIcon.Category && value <= Limits.StandardIconLastEx)
                 {
                     standardIcon = value;
                     customIcon = null;
@@ -616,7 +616,7 @@ namespace DBWalletDotNet
 
             try
             {
-                cards = new Cards(this);
+                _cardsys = new Cards(this);
 
                 thrown = true;
             }
@@ -644,7 +644,7 @@ namespace DBWalletDotNet
         {
             get
             {
-                return (Cards)cards;
+                return (Cards)_cardsys;
             }
         }
 

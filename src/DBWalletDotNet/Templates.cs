@@ -172,9 +172,9 @@ namespace DBWalletDotNet
 				Int64 idOfMyTemplates = template.Categories.IdFromName(MyTemplatesCategoryName);
 
 				// The duplicate-name check is skipped when the category does not exist (id 0) or
-				// when WalletBase.IsReleaseEnvironment is true.
-				if (idOfMyTemplates != 0 && !WalletBase.IsReleaseEnvironment && template.TemplateCards.IdFromName(idOfMyTemplates, templateName) != 0)
-					throw ExceptionHub.Exceptions.InvalidArgument(371u);
+				// when WalletBase.AllowCardsWithSameNameInCategory is true.
+				if (idOfMyTemplates != 0 && !WalletBase.AllowCardsWithSameNameInCategory && template.TemplateCards.IdFromName(idOfMyTemplates, templateName) != 0)
+					throw ExceptionHub.Exceptions.ArgumentError(371u);
 
 				template.TemplateCards.Add(walletCard, templateName);
 
@@ -220,7 +220,7 @@ namespace DBWalletDotNet
 				Int64 id = template.Categories.IdFromName(TemplateCategoryName);
 				// An id of 0 means the category was not found, so the name is reported as absent
 				// without a lookup.
-				return id != 0 && template.TemplateCards.DoesNameExist(id, name);
+				return id != 0 && template.TemplateCards.CardExists(id, name);
 			}
 			finally
 			{
@@ -265,6 +265,14 @@ namespace DBWalletDotNet
 
 		#region Statics
 		internal static string TemplateWalletPath;
+
+		/// <summary>
+		/// The template wallet's path, as SetTemplateWalletPath set it.
+		/// </summary>
+		internal static string Path
+		{
+			get { return TemplateWalletPath; }
+		}
 		#endregion Statics
 
 		#region Fields

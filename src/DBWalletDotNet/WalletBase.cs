@@ -24,12 +24,12 @@ namespace DBWalletDotNet
         {
             get
             {
-                return Module1.cav();
+                return NativeMethods.GetDefaultDatabaseVersion();
             }
 
             set
             {
-                Module1.caw(value);
+                NativeMethods.SetDefaultDatabaseVersion(value);
             }
         }
 
@@ -94,13 +94,13 @@ namespace DBWalletDotNet
             unsafe
             {
                 // An unopened wallet throws before _wlt reaches the native call.
-                if (!_isOpen) throw Error.InvalidState();
+                if (!_isOpen) throw ExceptionHub.Exceptions.WalletClosed();
 
-                Int32 error = Module1.cah(_wlt, walletVersion);
+                Int32 error = NativeMethods.ConvertWalletVersion(_wlt, walletVersion);
 
                 // Any nonzero native return is an error; the string names the failing operation in
                 // the exception.
-                if (error != 0) throw Error.FromErrorCode("Wallet::ConvertToVersion", error);
+                if (error != 0) throw ExceptionHub.Exceptions.NativeError("Wallet::ConvertToVersion", error);
             }
         }
 

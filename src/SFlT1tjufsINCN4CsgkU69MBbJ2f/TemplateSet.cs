@@ -22,15 +22,15 @@ namespace SFlT1tjufsINCN4CsgkU69MBbJ2f
 		/// </summary>
 		public unsafe Card CreateCardFromTemplate(long templateId)
 		{
-			Card templateCard = new Card(Wallet, templateId);
+			Card templateCard = new Card(OwnerWallet, templateId);
 			templateCard.LoadRecord();
 
 			Card card = new Card();
-			int error = NativeMethods.DuplicateCardRecord((NativeCardRecord*)card.nativeHandle, NativeMethods.GetCardRecordData((NativeCardRecord*)templateCard.nativeHandle));
+			int error = NativeMethods.DuplicateCardRecord((CardRec*)card.nativeHandle, NativeMethods.GetCardRecordData((CardRec*)templateCard.nativeHandle));
 			if (error != 0)
 				throw ExceptionHub.Exceptions.NativeError("DDCardRec::DupRecord", error);
 
-			NativeMethods.SetCardRecordFlags((NativeCardRecord*)card.nativeHandle, 4);
+			NativeMethods.SetCardRecordFlags((CardRec*)card.nativeHandle, 4);
 			card.ReloadFromRecord();
 			card.TemplateName = templateCard.Name;
 			card.CardAppearance = CardAppearanceType.Standard;

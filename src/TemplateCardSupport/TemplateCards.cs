@@ -16,20 +16,20 @@ namespace TemplateCardSupport
 		/// </summary>
 		public unsafe Card CreateCardFromTemplate(long handle)
 		{
-			Card recMetaHead = new Card(RRgCB88ABgi1TykY6ZbJ3d6, handle);
+			Card recMetaHead = new Card(OwnerWallet, handle);
 
-			recMetaHead.RXTmICVvF45fQ8dFibOhvWg();
+			recMetaHead.LoadRecord();
 
 			Card recCard = new Card();
 			// A nonzero result means the copy failed; it is thrown with that code, so no partly
 			// filled card is returned.
-			int ret = Module1.bwo((oo*)recCard.cbg, Module1.bwn((oo*)recMetaHead.cbg));
+			int ret = NativeMethods.DuplicateCardRecord((CardRec*)recCard.nativeHandle, NativeMethods.GetCardRecordData((CardRec*)recMetaHead.nativeHandle));
 			if (ret != 0)
-				throw coWeOcaZ0.ne.RjnN3doQytaEgFRVln6XPI2("DDCardRec::DupRecord", ret);
+				throw ExceptionHub.Exceptions.NativeError("DDCardRec::DupRecord", ret);
 
-			Module1.bxt((oo*)recCard.cbg, 4);
+			NativeMethods.SetCardRecordFlags((CardRec*)recCard.nativeHandle, 4);
 
-			recCard.Rmf8uanUFjeYuZuCCjasoGn();
+			recCard.ReloadFromRecord();
 
 			// Set the card's name to the template's name
 			recCard.TemplateName = recMetaHead.Name;

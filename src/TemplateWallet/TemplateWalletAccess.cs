@@ -1,4 +1,5 @@
 using System.Collections.ObjectModel;
+using System.IO;
 using System.Runtime.InteropServices;
 using DBWalletDotNet;
 using SFlT1tjufsINCN4CsgkU69MBbJ2f;
@@ -22,7 +23,7 @@ namespace TemplateWallet
 			try 
 			{
 				// Initialize all the object sets
-				oSets_Wallet = new TemplateSet(this);
+				_cardsys = new TemplateSet(this);
 
 				search = true;
 			}
@@ -45,10 +46,42 @@ namespace TemplateWallet
 
 		#region TemplateWalletAccess methods
 
+		/// <summary>
+		/// Opens the template wallet at Templates.Path. Where there is none, it is first created
+		/// with the template category and one template of every card kind.
+		/// </summary>
+		public void Create(bool readOnly)
+		{
+			if (!File.Exists(Templates.Path))
+			{
+				Open(Templates.Path, false);
+				try
+				{
+					Category category = new Category();
+					category.Name = Templates.TemplateCategoryName;
+					Categories.Add(category);
+					for (CardKind kind = CardKind.CreditCard; kind <= CardKind.InternetServiceProvider; kind++)
+					{
+						using (Card card = new Card())
+						{
+							card.Kind = kind;
+							TemplateCards.Add(card, Card.DefaultTemplateNameFromKind(kind));
+						}
+					}
+					Commit();
+				}
+				finally
+				{
+					Close();
+				}
+			}
+			Open(Templates.Path, readOnly);
+		}
+
 		public TemplateSet TemplateCards
 		{
 			// The cast holds because the constructor always assigns a TemplateSet here.
-			get { return (TemplateSet)oSets_Wallet; }
+			get { return (TemplateSet)_cardsys; }
 		}
 		#endregion TemplateWalletAccess methods
 	}

@@ -17,7 +17,7 @@ namespace TemplateWalletSupport
 			// exception leaves.
 			try
 			{
-				cbc = new TemplateCards(this);
+				_cardsys = new TemplateCards(this);
 				success = true;
 			}
 			finally
@@ -38,7 +38,7 @@ namespace TemplateWalletSupport
 
 		public TemplateCards TemplateCards
 		{
-			get { return (TemplateCards)cbc; }
+			get { return (TemplateCards)_cardsys; }
 		}
 	}
 }

@@ -15,7 +15,7 @@ namespace WalletApp
             bool succeeded = false;
             try
             {
-                _settings = new ed.ns(this);
+                _cardsys = new Cards(this);
                 succeeded = true;                
             }
             finally
@@ -34,8 +34,8 @@ namespace WalletApp
             return result;
         }
         /// <summary>
-        /// The as cast yields null when _settings is not an ed.ns.
+        /// The as cast yields null when _cardsys is not a Cards.
         /// </summary>
-        public ed.ns Store { get { ed.ns result = (_settings as ed.ns); return result; } }
+        public Cards Store { get { Cards result = (_cardsys as Cards); return result; } }
     }
 }

@@ -13,7 +13,7 @@ namespace Interop.Copy
 	internal struct CopyableHandle
 	{
 		[SpecialName]
-		public unsafe static void CopyFrom(CopyableHandle* target, CopyableHandle* source) => Module1.ake(target, source);
+		public unsafe static void CopyFrom(CopyableHandle* target, CopyableHandle* source) => *target = *source;
 	}
 }
 
@@ -55,7 +55,7 @@ namespace Wallet.Errors
 			}
 			else
 			{
-				result = new DBWalletException(DBWalletException.XXrHaMlkcr(message, (DBWalletException.gq)errorCode));
+				result = new DBWalletException(DBWalletException.FormatMessage(message, (DBWalletException.ErrorCode)errorCode));
 			}
 			return result;
 		}
@@ -74,19 +74,15 @@ namespace Interop.Handles
 	internal struct HandleCell
 	{
 		[SpecialName]
-		public unsafe static void CopyFrom(HandleCell* target, HandleCell* source) => Module1.ams(target, source);
+		public unsafe static void CopyFrom(HandleCell* target, HandleCell* source) => *target = *source;
 
 		[SpecialName]
-		public unsafe static void Release(HandleCell* target) => Module1.alf(target);
+		public unsafe static void Release(HandleCell* target) => NativeHandle.Release((NativeHandle*)target);
 	}
 }
 
-[StructLayout(LayoutKind.Sequential, Size=4)]
-internal struct NativeHandle
+internal partial struct NativeHandle
 {
 	[SpecialName]
-	public unsafe static void CopyFrom(NativeHandle* target, NativeHandle* source) => Module1.avi(target, source);
-
-	[SpecialName]
-	public unsafe static void Release(NativeHandle* target) => Module1.ays(target);
+	public unsafe static void CopyFrom(NativeHandle* target, NativeHandle* source) => *target = *source;
 }

@@ -67,7 +67,7 @@ namespace msclr.interop
 /// Size 4 matches the single uint field.
 /// </summary>
 [StructLayout(LayoutKind.Sequential, Size = 4)]
-internal struct NativeHandle
+internal partial struct NativeHandle
 {
     private uint value;
 
