@@ -75,7 +75,7 @@ namespace DBWalletDotNet
             { 341, "Left Power" }, { 342, "Left Base Curve" }, { 343, "Left Diameter" }, { 347, "Security" },
             { 348, "Help Number" }, { 349, "SIM" }, { 350, "IMEI" }, { 351, "Carrier" },
             { 352, "Site Password" }, { 353, "SMTP Server" }, { 354, "POP Server" }, { 355, "Access" },
-            { 356, "Support Url" }, { 357, "Support Telephone" }, { 358, "System" }, { 359, "IP Address" },
+            { 356, "Support URL" }, { 357, "Support Telephone" }, { 358, "System" }, { 359, "IP Address" },
             { 360, "Host Name" }, { 361, "Mail Server" }, { 362, "News Server" }, { 363, "Support Email" },
             { 364, "Net Mask" }, { 365, "Gateway" }, { 366, "Name Server" }, { 367, "Notes" }, { 408, "Note" }
         };

@@ -197,8 +197,8 @@ namespace DBWalletDotNet
         }
 
         /// <summary>
-        /// Copies the wallet file into the backup folder (overwriting a backup of the same name
-        /// only when asked), asks for its password when it has one, and rewrites it at the current
+        /// Asks for the wallet's password when it has one, copies the file into the backup folder
+        /// (overwriting a backup of the same name only when asked), and rewrites it at the current
         /// version. Returns false when no password was given. The names are those of cards whose
         /// kind this version does not know.
         /// </summary>
@@ -209,7 +209,6 @@ namespace DBWalletDotNet
             WalletFile file = WalletFile.Read(walletPath, true, out version);
             try
             {
-                File.Copy(walletPath, System.IO.Path.Combine(backupFolderPath, System.IO.Path.GetFileName(walletPath)), overwriteBackup);
                 for (int failedPasswordAttempts = 0; file.Locked; failedPasswordAttempts++)
                 {
                     string password = providePassword(walletPath, file.Hint, failedPasswordAttempts);
@@ -232,6 +231,7 @@ namespace DBWalletDotNet
                     }
                 }
                 namesOfCardsThatCouldNotBeUpgraded = names.AsReadOnly();
+                File.Copy(walletPath, System.IO.Path.Combine(backupFolderPath, System.IO.Path.GetFileName(walletPath)), overwriteBackup);
                 int error = file.Write(DatabaseVersion);
                 if (error != 0)
                 {

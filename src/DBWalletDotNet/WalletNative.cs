@@ -29,6 +29,8 @@ namespace DBWalletDotNet
 
         private static readonly string[] EmojiList = EmojiText.Split(new[] { ' ', '|' });
 
+        private static readonly object categoryIdLock = new object();
+
         private static long nextCategoryId = 1;
 
         /// <summary>Set by a test to make Wallet.Open fail before it touches the file.</summary>
@@ -97,7 +99,7 @@ namespace DBWalletDotNet
         /// </summary>
         internal static long ifMinusOnePeekNextCategoryIdElseUpdate(long id = -1)
         {
-            lock (EmojiList)
+            lock (categoryIdLock)
             {
                 if (id == -1)
                 {

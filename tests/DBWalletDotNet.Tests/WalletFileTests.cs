@@ -92,6 +92,23 @@ namespace DBWalletDotNet.Tests
         }
 
         [Fact]
+        public void CommitRefusesAWalletOverItsSize()
+        {
+            using (TestFolder folder = new TestFolder())
+            {
+                Wallet wallet = folder.NewWallet("Big.wlt");
+                for (int i = 0; i < 2; i++)
+                {
+                    Card card = new Card { Kind = CardKind.Note };
+                    card.EncryptedData = new short[Limits.WalletMaximumSize / 4 + 1];
+                    wallet.Cards.Add(card);
+                }
+                Assert.Throws<WalletOutOfSpaceException>(() => wallet.Commit());
+                wallet.Close();
+            }
+        }
+
+        [Fact]
         public void PasswordWithHint()
         {
             using (TestFolder folder = new TestFolder())
@@ -170,7 +187,7 @@ namespace DBWalletDotNet.Tests
 
                 ReadOnlyCollection<string> names;
                 Assert.False(Wallet.UpgradeWalletToCurrentVersion(path, backup, (p, hint, failed) => null, out names));
-                File.Delete(Path.Combine(backup, "Old.wlt"));
+                Assert.False(File.Exists(Path.Combine(backup, "Old.wlt")));
 
                 List<string> asked = new List<string>();
                 Assert.True(Wallet.UpgradeWalletToCurrentVersion(path, backup, (p, hint, failed) =>
@@ -181,6 +198,7 @@ namespace DBWalletDotNet.Tests
                 Assert.Equal(new[] { "hint0", "hint1", "hint2" }, asked);
                 Assert.Empty(names);
                 Assert.Equal(original, File.ReadAllBytes(Path.Combine(backup, "Old.wlt")));
+                Assert.Equal(13, BitConverter.ToInt32(File.ReadAllBytes(path), 4));
 
                 wallet.Open(path, false);
                 Assert.True(wallet.ProvidePassword("pw"));
@@ -197,7 +215,7 @@ namespace DBWalletDotNet.Tests
             {
                 Wallet wallet = folder.NewWallet("Home.wlt");
                 wallet.ConvertToVersion(12);
-                Assert.Throws<DBWalletException>(() => wallet.ConvertToVersion(11));
+                Assert.Contains("Wallet::ConvertToVersion", Assert.Throws<DBWalletException>(() => wallet.ConvertToVersion(11)).Message);
                 wallet.Close();
                 Assert.Equal(12, BitConverter.ToInt32(File.ReadAllBytes(folder.File("Home.wlt")), 4));
 
