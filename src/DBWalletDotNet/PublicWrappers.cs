@@ -313,14 +313,14 @@ namespace DBWalletDotNet
                 throw Exceptions.WalletClosed();
             }
 
-            if (parentCategoryId != 0 && !(idToCategory.ContainsKey(parentCategoryId)))
-            {
-                throw Exceptions.ArgumentError(370u);
-            }
-
             if (idToCategory == null)
             {
                 OpenFile();
+            }
+
+            if (parentCategoryId != 0 && !(idToCategory.ContainsKey(parentCategoryId)))
+            {
+                throw Exceptions.ArgumentError(370u);
             }
 
             var causeGCToCollect = new List<long>(idToCategory.Count);

@@ -126,6 +126,7 @@ namespace DBWalletDotNet.Tests
                 Assert.False(wallet.IsNoPassword);
                 Assert.Equal("pet name", wallet.Hint);
                 Assert.Throws<InvalidOperationException>(() => wallet.Categories.IdFromName("Bank"));
+                Assert.Throws<InvalidOperationException>(() => wallet.Categories.GetChildCategoryIds(1));
                 Assert.False(wallet.ProvidePassword("wrong"));
                 Assert.False(Wallet.CachedPasswords.ContainsKey("Secret"));
                 Assert.True(wallet.ProvidePassword("s3cret"));
