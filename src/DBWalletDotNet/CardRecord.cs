@@ -4,6 +4,7 @@ using System.Collections.ObjectModel;
 using System.Drawing;
 using System.Globalization;
 using System.IO;
+using System.Threading;
 
 namespace DBWalletDotNet
 {
@@ -14,6 +15,11 @@ namespace DBWalletDotNet
     public sealed unsafe partial class Card
     {
         private const int AttachmentSlotCount = 2;
+
+        ~Card()
+        {
+            Dispose(false);
+        }
 
         /// <summary>When set, adding or updating the card first writes its pending edits into its record.</summary>
         internal bool Serialize { get; set; }
@@ -53,7 +59,7 @@ namespace DBWalletDotNet
         private void CreateNative()
         {
             nativeHandle = (CardRec*)NativeMethods.CreateRecord();
-            disposeGuard = new DisposeGuard(nativeHandle);
+            disposeGuard = new DisposeGuard();
             attachmentPaths = new string[AttachmentSlotCount];
             attachmentKinds = new FileAttachmentKind[AttachmentSlotCount];
             attachmentDeleted = new bool[AttachmentSlotCount];
@@ -63,10 +69,9 @@ namespace DBWalletDotNet
 
         private void ReleaseNative()
         {
-            if (disposeGuard != null)
+            if (disposeGuard != null && disposeGuard.Release())
             {
-                disposeGuard.Release();
-                disposeGuard = null;
+                NativeMethods.FreeRecord((RecordBase*)nativeHandle);
             }
             nativeHandle = null;
         }
@@ -133,7 +138,8 @@ namespace DBWalletDotNet
 
         /// <summary>
         /// Writes what is still pending on the card into its record: its kind, its shortcut source
-        /// and its attachment edits. An embedded file's bytes are read into the record.
+        /// (a raw source, when one was set, wins) and its attachment edits. An embedded file's
+        /// bytes are read into the record.
         /// </summary>
         internal void WriteEdits()
         {
@@ -141,9 +147,18 @@ namespace DBWalletDotNet
             {
                 ApplyKind(false);
             }
-            if (!shortcutSourceChanged && shortcutSourceCardId != 0L)
+            if (shortcutSourceChanged)
+            {
+                shortcutSourceCardId = NativeMethods.GetLong64Field((RecordBase*)nativeHandle, 40962);
+                shortcutSourceChanged = false;
+            }
+            else if (shortcutSourceCardId != 0L)
             {
                 SetLong64Field(40962, shortcutSourceCardId);
+            }
+            else
+            {
+                DeleteField(40962);
             }
             for (int slot = 0; slot < AttachmentSlotCount; slot++)
             {
@@ -304,27 +319,16 @@ namespace DBWalletDotNet
     }
 
     /// <summary>
-    /// Frees a card's native record when the card is collected without being disposed.
+    /// Lets a card's native record be released once only, whether by Dispose or by the finalizer.
     /// </summary>
-    internal sealed unsafe class DisposeGuard
+    internal sealed class DisposeGuard
     {
-        private CardRec* record;
+        private int released;
 
-        internal DisposeGuard(CardRec* record)
+        /// <summary>True for the first caller only.</summary>
+        internal bool Release()
         {
-            this.record = record;
-        }
-
-        ~DisposeGuard()
-        {
-            NativeMethods.FreeRecord((RecordBase*)record);
-        }
-
-        internal void Release()
-        {
-            NativeMethods.FreeRecord((RecordBase*)record);
-            record = null;
-            GC.SuppressFinalize(this);
+            return Interlocked.Exchange(ref released, 1) == 0;
         }
     }
 }

@@ -62,14 +62,18 @@ namespace DBWalletDotNet
         }
 
         /// <summary>
-        /// Adds a copy of the card, named templateName, to the template category; the card itself
-        /// stays as it is.
+        /// Adds a copy of the card, named templateName, to the template category. The card's
+        /// pending edits go into its record first; otherwise the card stays as it is.
         /// </summary>
         internal void Add(Card card, string templateName)
         {
             if (card == null)
             {
                 throw new ArgumentNullException("card");
+            }
+            if (card.Serialize)
+            {
+                card.WriteEdits();
             }
             using (Card template = new Card())
             {

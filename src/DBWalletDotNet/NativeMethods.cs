@@ -78,6 +78,7 @@ namespace DBWalletDotNet
         internal const int COINIT_APARTMENTTHREADED = 2;
 
         private const int ErrorUnsupportedVersion = 1;
+        private const int ErrorReadOnly = 2;
         private const int ErrorCardOutOfSpace = 1003;
 
         /// <summary>A record holds at most this many bytes of values.</summary>
@@ -535,7 +536,12 @@ namespace DBWalletDotNet
             {
                 return ErrorUnsupportedVersion;
             }
-            WalletFile.Of(wallet).ChangeVersion(version);
+            WalletFile file = WalletFile.Of(wallet);
+            if (file.ReadOnly)
+            {
+                return ErrorReadOnly;
+            }
+            file.ChangeVersion(version);
             wallet->Version = version;
             return 0;
         }

@@ -506,6 +506,8 @@ namespace DBWalletDotNet
 
             // Stores a copy. Dictionary.Add throws ArgumentException if the id is already present.
             idToCategory.Add(category.Id, new Category(category));
+
+            WalletNative.ifMinusOnePeekNextCategoryIdElseUpdate(category.Id);
         }
 
         public void Update(Category category)

@@ -89,6 +89,7 @@ namespace DBWalletDotNet
             _wlt = (ni*)NativeMethods.Allocate((uint)sizeof(ni));
             _wlt->Version = version;
             _wlt->File = GCHandle.ToIntPtr(GCHandle.Alloc(file));
+            file.ReadOnly = readOnly;
             _path = path;
             _isReadOnly = readOnly;
             _isOpen = true;

@@ -21,6 +21,7 @@ namespace DBWalletDotNet
         {
             None = 0,
             UnsupportedVersion = 1,
+            ReadOnly = 2,
             WalletOutOfSpace = 31,
             CardOutOfSpace = 1003
         }

@@ -47,6 +47,7 @@ namespace DBWalletDotNet
         internal RecordBase* Settings;
         internal bool HasPassword;
         internal string Hint;
+        internal bool ReadOnly;
 
         private readonly string path;
         private byte[] salt;
@@ -82,9 +83,9 @@ namespace DBWalletDotNet
 
         /// <summary>
         /// Reads a wallet file. A file without a password is unlocked at once; otherwise Unlock
-        /// waits for it. With anyVersion, files of every version are read.
+        /// waits for it. With allowPrevious, files older than DatabaseMinVersion are read too.
         /// </summary>
-        internal static WalletFile Read(string path, bool anyVersion, out int version)
+        internal static WalletFile Read(string path, bool allowPrevious, out int version)
         {
             byte[] data = System.IO.File.ReadAllBytes(path);
             WalletFile file = new WalletFile(path);
@@ -96,18 +97,18 @@ namespace DBWalletDotNet
                     {
                         throw new WalletCorruptException();
                     }
-                    version = reader.ReadInt32();
-                    if (!anyVersion && version < WalletBase.DatabaseMinVersion)
-                    {
-                        throw new WalletPreviousVersionException();
-                    }
-                    if (!anyVersion && version > WalletBase.DatabaseMaxVersion)
-                    {
-                        throw new WalletFutureVersionException();
-                    }
                     if (!Checksum(data).SequenceEqual(data.Skip(data.Length - ChecksumSize)))
                     {
                         throw new WalletCorruptException();
+                    }
+                    version = reader.ReadInt32();
+                    if (!allowPrevious && version < WalletBase.DatabaseMinVersion)
+                    {
+                        throw new WalletPreviousVersionException();
+                    }
+                    if (version > WalletBase.DatabaseMaxVersion)
+                    {
+                        throw new WalletFutureVersionException();
                     }
                     file.HasPassword = reader.ReadBoolean();
                     file.Hint = reader.ReadString();

@@ -271,10 +271,20 @@ namespace DBWalletDotNet.Tests
                 Wallet wallet = folder.NewWallet("Home.wlt");
                 wallet.Cards.Add(shortcut);
                 wallet.Cards.Add(raw);
-                Assert.Equal(7, new Card(wallet, shortcut.Id).ShortcutSourceCardId);
-                Card loaded = new Card(wallet, raw.Id);
+                Assert.Equal(9, raw.ShortcutSourceCardId);
+                raw.ShortcutSourceCardId = 11;
+                wallet.Cards.Update(raw);
+                wallet.Commit();
+                wallet.Close();
+
+                wallet.Open(folder.File("Home.wlt"), false);
+                Card loaded = new Card(wallet, shortcut.Id);
                 Assert.True(loaded.IsShortcut);
-                Assert.Equal(9, loaded.ShortcutSourceCardId);
+                Assert.Equal(7, loaded.ShortcutSourceCardId);
+                Assert.Equal(11, new Card(wallet, raw.Id).ShortcutSourceCardId);
+                loaded.ShortcutSourceCardId = 0;
+                wallet.Cards.Update(loaded);
+                Assert.False(new Card(wallet, shortcut.Id).IsShortcut);
                 wallet.Close();
             }
         }

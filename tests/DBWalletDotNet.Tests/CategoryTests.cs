@@ -39,9 +39,34 @@ namespace DBWalletDotNet.Tests
                 Assert.Equal("Visa", cardsCopy.DefaultCardTemplate);
                 Assert.Equal(StandardIcon.Travel, new Category(wallet, travel.Id).StandardIcon);
 
-                Category more = new Category { Name = "More" };
-                wallet.Categories.Add(more);
-                Assert.True(more.Id > cards.Id);
+                wallet.Close();
+            }
+        }
+
+        [Fact]
+        public unsafe void AddTakesNoIdInUse()
+        {
+            using (TestFolder folder = new TestFolder())
+            {
+                Wallet wallet = folder.NewWallet("Home.wlt");
+                Category first = new Category { Name = "First" };
+                wallet.Categories.Add(first);
+                wallet.Categories.RawAdd(new Category { Name = "Raw" }, first.Id + 1);
+                Category next = new Category { Name = "Next" };
+                wallet.Categories.Add(next);
+                Assert.True(next.Id > first.Id + 1);
+
+                wallet.Commit();
+                long held = next.Id + 1000;
+                NativeMethods.SetLong64Field((RecordBase*)wallet.Records.Categories[0], 40966, held);
+                wallet.Records.Write(WalletBase.DatabaseVersion);
+                wallet.Close();
+
+                wallet.Open(folder.File("Home.wlt"), false);
+                Assert.True(wallet.Categories.Contains(held));
+                Category after = new Category { Name = "After" };
+                wallet.Categories.Add(after);
+                Assert.True(after.Id > held);
                 wallet.Close();
             }
         }

@@ -56,6 +56,7 @@ namespace DBWalletDotNet.Tests
                 Templates templates = NewTemplates(folder, (path, hint, failed) => null, reason => false);
                 Card walletCard = new Card { Kind = CardKind.CreditCard };
                 walletCard.BackgroundColor = System.Drawing.Color.Blue;
+                walletCard.SetAttachedFile("/pics/visa.png", FileAttachmentSlot.Graphics, FileAttachmentKind.Linked);
                 Assert.True(Templates.CanAdd(walletCard));
                 Assert.False(Templates.CanAdd(new Card { Kind = CardKind.Freeform }));
                 Assert.False(Templates.CanAdd(new Card(true) { Kind = CardKind.CreditCard, ShortcutSourceCardId = 3 }));
@@ -81,6 +82,7 @@ namespace DBWalletDotNet.Tests
                 Card fromTemplate = templates.NewCard(visas[0].Id);
                 Assert.Equal(System.Drawing.Color.Blue.ToArgb(), fromTemplate.BackgroundColor.Value.ToArgb());
                 Assert.Equal("My Visa", fromTemplate.TemplateName);
+                Assert.Equal("/pics/visa.png", fromTemplate.GetAttachedPath(FileAttachmentSlot.Graphics));
             }
         }
 

@@ -68,6 +68,9 @@ namespace DBWalletDotNet.Tests
                 byte[] data = File.ReadAllBytes(folder.File("Damaged.wlt"));
                 data[data.Length / 2] ^= 0xFF;
                 File.WriteAllBytes(folder.File("Damaged.wlt"), data);
+                data[data.Length / 2] ^= 0xFF;
+                data[5] ^= 0x01;
+                File.WriteAllBytes(folder.File("DamagedVersion.wlt"), data);
                 File.WriteAllBytes(folder.File("Short.wlt"), new byte[] { 1, 2, 3 });
 
                 try
@@ -84,10 +87,13 @@ namespace DBWalletDotNet.Tests
 
                 Wallet wallet = new Wallet();
                 Assert.Throws<WalletCorruptException>(() => wallet.Open(folder.File("Damaged.wlt"), true));
+                Assert.Throws<WalletCorruptException>(() => wallet.Open(folder.File("DamagedVersion.wlt"), true));
                 Assert.Throws<WalletCorruptException>(() => wallet.Open(folder.File("Short.wlt"), true));
                 Assert.Throws<WalletFutureVersionException>(() => wallet.Open(folder.File("Future.wlt"), true));
                 Assert.Throws<WalletPreviousVersionException>(() => wallet.Open(folder.File("Old.wlt"), true));
                 Assert.False(wallet.IsOpen);
+                System.Collections.ObjectModel.ReadOnlyCollection<string> names;
+                Assert.Throws<WalletFutureVersionException>(() => Wallet.UpgradeWalletToCurrentVersion(folder.File("Future.wlt"), folder.Path, (p, h, n) => null, out names));
             }
         }
 
@@ -113,6 +119,7 @@ namespace DBWalletDotNet.Tests
         {
             using (TestFolder folder = new TestFolder())
             {
+                Wallet.CachedPasswords.Remove("Secret");
                 Wallet wallet = folder.NewWallet("Secret.wlt");
                 Assert.True(wallet.IsNoPassword);
                 wallet.Categories.Add(new Category { Name = "Bank" });
@@ -142,7 +149,7 @@ namespace DBWalletDotNet.Tests
         {
             using (TestFolder folder = new TestFolder())
             {
-                Wallet wallet = folder.NewWallet("Secret.wlt");
+                Wallet wallet = folder.NewWallet("Rules.wlt");
                 Assert.Throws<ArgumentOutOfRangeException>(() => wallet.ChangePassword(new string('p', Limits.PasswordMaximumLength + 1), ""));
                 Assert.Throws<ArgumentOutOfRangeException>(() => wallet.ChangePassword("pw", new string('h', Limits.HintMaximumLength + 1)));
                 wallet.ChangePassword("pw", "");
@@ -152,7 +159,7 @@ namespace DBWalletDotNet.Tests
                 wallet.Commit();
                 wallet.Close();
 
-                wallet.Open(folder.File("Secret.wlt"), true);
+                wallet.Open(folder.File("Rules.wlt"), true);
                 Assert.True(wallet.IsNoPassword);
                 Assert.Equal("", wallet.Hint);
                 wallet.Close();
@@ -220,8 +227,12 @@ namespace DBWalletDotNet.Tests
                 wallet.Close();
                 Assert.Equal(12, BitConverter.ToInt32(File.ReadAllBytes(folder.File("Home.wlt")), 4));
 
+                wallet.Open(folder.File("Home.wlt"), true);
+                Assert.Throws<DBWalletException>(() => wallet.ConvertToVersion(13));
+                wallet.Close();
                 wallet.Open(folder.File("Home.wlt"), false);
                 wallet.ConvertToVersion(13);
+                Assert.Equal(13, BitConverter.ToInt32(File.ReadAllBytes(folder.File("Home.wlt")), 4));
                 wallet.Commit();
                 wallet.Close();
                 Assert.Equal(13, BitConverter.ToInt32(File.ReadAllBytes(folder.File("Home.wlt")), 4));
