@@ -95,7 +95,6 @@ namespace DBWalletDotNet
 			this.backupFolder = backupFolder;
 			this.providePassword = providePassword;
 			this.deleteTemplate = deleteTemplate;
-			walletFile = new WalletFile();
 			if (string.IsNullOrEmpty(backupFolder))
 			{
 				throw new ArgumentNullException("backupFolder");
@@ -119,9 +118,7 @@ namespace DBWalletDotNet
 			{
 				throw ErrorFactory.Codes.CreateException(422u);
 			}
-			// This resets the shared static path for every instance, so SetTemplateWalletPath must
-			// be called after construction.
-			templateWalletPath = null;
+			walletFile = new WalletFile();
 		}
 
 		public void Create()

@@ -333,13 +333,13 @@ namespace DBWalletDotNet
 		{
 			get
 			{
-				// -1 stands for "no kind". The setter skips both the range check and the
-				// assign-once rule.
+				// -1 stands for "no kind", and the setter takes it back as no kind. The setter
+				// skips both the range check and the assign-once rule.
 				return (int)(this.kind ?? (CardKind)(-1));
 			}
 			set
 			{
-				this.kind = (CardKind?)value;
+				this.kind = value == -1 ? null : (CardKind?)value;
 			}
 		}
 
@@ -795,7 +795,7 @@ namespace DBWalletDotNet
 			get
 			{
 				long num = NativeMethods.GetLong64Field((DDRec*)this.card, 40961);
-				Categories categories = this.parentColl.Wallet.Categories;
+				Categories categories = this.parentColl != null ? this.parentColl.Wallet.Categories : null;
 				System.Collections.Generic.List<long> list = new System.Collections.Generic.List<long>();
 				if (num != 0L)
 				{

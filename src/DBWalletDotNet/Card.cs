@@ -281,8 +281,8 @@ namespace DBWalletDotNet
             set
             {
                 // Unlike Kind, this setter skips the range, null and set-once checks and does not
-                // set kindChanged.
-                kind = (CardKind)value;
+                // set kindChanged. -1, which the getter gives for no kind, clears the kind.
+                kind = value == -1 ? (CardKind?)null : (CardKind)value;
             }
         }
 
@@ -711,7 +711,7 @@ namespace DBWalletDotNet
         {
             get
             {
-                Categories categories = owner.OwnerWallet.Categories;
+                Categories categories = owner != null ? owner.OwnerWallet.Categories : null;
                 long categoryId = NativeMethods.GetLong64Field((RecordBase*)nativeHandle, 40961);
                 List<long> ancestors = new List<long>();
                 // Walks parent links until id 0. Inserting at the front puts the root first; for

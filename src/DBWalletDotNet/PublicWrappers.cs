@@ -74,7 +74,7 @@ namespace DBWalletDotNet
 
         public override int GetHashCode()
         {
-            return name.GetHashCode();
+            return name != null ? name.GetHashCode() : 0;
         }
 
         public string Name

@@ -44,12 +44,9 @@ namespace DBWalletDotNet
 		/// </exception>
 		public Templates(string backupFolder, ProvidePassword providePassword, DeleteTemplate deleteTemplate)
 		{
-			// The wallet access object is created before the argument checks, so it exists even
-			// when one of the checks below throws.
 			this.backupFolder = backupFolder;
 			this.providePassword = providePassword;
 			this.deleteTemplate = deleteTemplate;
-			this.template = new TemplateWalletAccess();
 
 			if (string.IsNullOrEmpty(backupFolder))
 				throw new ArgumentNullException("backupFolder");
@@ -68,9 +65,9 @@ namespace DBWalletDotNet
 			if (deleteTemplate.GetInvocationList().Length != 1)
 				throw ExceptionHub.Exceptions.ArgumentError(422u);
 
-			// TemplateWalletPath is static and shared by every instance, so constructing an
-			// instance clears any path set earlier. Call SetTemplateWalletPath after construction.
-			TemplateWalletPath = null;
+			// Created once the arguments are accepted, so a constructor that throws leaves
+			// nothing undisposed.
+			this.template = new TemplateWalletAccess();
 		}
 		#endregion Templates constructors
 
@@ -319,12 +316,11 @@ namespace DBWalletDotNet
 			}
 			catch (WalletCorruptException)
 			{
-				// After deletion the wallet is always reopened read-only, whatever readOnly asked
-				// for.
+				// After deletion the wallet is created anew and reopened as readOnly asked.
 				if (OnDeleteTemplate(DeleteTemplateReason.CorruptWallet))
 				{
 					File.Delete(Path);
-					template.Create(true);
+					template.Create(readOnly);
 				}
 				else if (!noMsg)
 					throw;
@@ -346,7 +342,7 @@ namespace DBWalletDotNet
 				if (OnDeleteTemplate(DeleteTemplateReason.FutureVersion))
 				{
 					File.Delete(Path);
-					template.Create(true);
+					template.Create(readOnly);
 				}
 				else if (!noMsg)
 					throw;

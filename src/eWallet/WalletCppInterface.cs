@@ -113,7 +113,12 @@ public class Emojis : IDisposable
 
     protected virtual unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
     {
-        WalletNative.Delete(table, 1u);
+        // Clearing the table makes a repeated Dispose a no-op.
+        if (table != null)
+        {
+            WalletNative.Delete(table, 1u);
+            table = null;
+        }
     }
 
     public void Dispose()

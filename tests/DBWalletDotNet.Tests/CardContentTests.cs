@@ -34,6 +34,8 @@ namespace DBWalletDotNet.Tests
             Assert.Throws<InvalidOperationException>(() => card.GetFieldKind(Fields.CreditCard.Pin));
             Assert.Throws<ArgumentOutOfRangeException>(() => card.Kind = (CardKind)32);
             Assert.Throws<ArgumentNullException>(() => card.Kind = null);
+            card.RawKind = card.RawKind;
+            Assert.Null(card.Kind);
 
             card.Kind = CardKind.CreditCard;
             card.Kind = CardKind.CreditCard;

@@ -42,10 +42,11 @@ namespace DBWalletDotNet.Tests
                 }
                 Assert.True(drawn > 0);
             }
-            using (new Emojis())
+            using (Emojis emojis = new Emojis())
             {
                 Assert.Equal(10, Emojis.GroupCount);
                 Assert.True(Emojis.EmojiCount > Emojis.GroupCount);
+                emojis.Dispose();
             }
         }
     }

@@ -45,6 +45,10 @@ namespace DBWalletDotNet.Tests
                 wallet.Cards.Add(card);
                 Assert.Equal(creditCard.Name, new Card(wallet, card.Id).TemplateName);
                 wallet.Close();
+
+                Templates second = new Templates(folder.File("backup"), (path, hint, failed) => null, reason => false);
+                Assert.Equal(31, second.GetListItems().Count);
+                Assert.Equal(31, templates.GetListItems().Count);
             }
         }
 

@@ -12,6 +12,7 @@ namespace msclr.interop
         private unsafe void ReleaseBuffer()
         {
             WalletNative.FreeMemory(buffer);
+            buffer = null;
         }
 
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
