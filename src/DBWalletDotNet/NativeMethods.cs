@@ -530,7 +530,7 @@ namespace DBWalletDotNet
         }
 
         /// <summary>Rewrites the open wallet's file at the given version.</summary>
-        internal static int ConvertWalletVersion(ni* wallet, int version)
+        internal static int ConvertWalletVersion(NativeWallet* wallet, int version)
         {
             if (version < WalletBase.DatabaseMinVersion || version > WalletBase.DatabaseMaxVersion)
             {

@@ -8,7 +8,7 @@ namespace DBWalletDotNet
 {
     public partial class WalletBase : IDisposable
     {
-        internal unsafe ni* _wlt;
+        internal unsafe NativeWallet* _wlt;
         internal CardsBase _cardsys;
         private string _path;
         private string _password;
@@ -104,7 +104,7 @@ namespace DBWalletDotNet
             }
         }
 
-        internal unsafe ni* Handle
+        internal unsafe NativeWallet* Handle
         {
             get
             {

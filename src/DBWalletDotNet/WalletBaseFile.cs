@@ -86,7 +86,7 @@ namespace DBWalletDotNet
             CheckNullPath();
             int version = DefaultDbVersion;
             WalletFile file = readOnly || File.Exists(path) ? WalletFile.Read(path, false, out version) : WalletFile.Create(path, version);
-            _wlt = (ni*)NativeMethods.Allocate((uint)sizeof(ni));
+            _wlt = (NativeWallet*)NativeMethods.Allocate((uint)sizeof(NativeWallet));
             _wlt->Version = version;
             _wlt->File = GCHandle.ToIntPtr(GCHandle.Alloc(file));
             file.ReadOnly = readOnly;

@@ -26,7 +26,7 @@ namespace DBWalletDotNet
     /// the open WalletFile.
     /// </summary>
     [StructLayout(LayoutKind.Sequential)]
-    internal struct ni
+    internal struct NativeWallet
     {
         internal int Version;
         internal IntPtr File;
@@ -66,7 +66,7 @@ namespace DBWalletDotNet
             get { return key == null; }
         }
 
-        internal static WalletFile Of(ni* wallet)
+        internal static WalletFile Of(NativeWallet* wallet)
         {
             return (WalletFile)GCHandle.FromIntPtr(wallet->File).Target;
         }

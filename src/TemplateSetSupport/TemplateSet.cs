@@ -6,7 +6,7 @@ using DBWalletDotNet;
 
 #endregion SuppressWarnings
 
-namespace SFlT1tjufsINCN4CsgkU69MBbJ2f
+namespace TemplateSetSupport
 {
 	sealed class TemplateSet : CardsBase
 	{

@@ -2,7 +2,7 @@ using System.Collections.ObjectModel;
 using System.IO;
 using System.Runtime.InteropServices;
 using DBWalletDotNet;
-using SFlT1tjufsINCN4CsgkU69MBbJ2f;
+using TemplateSetSupport;
 
 #region SuppressWarnings
 
