@@ -323,21 +323,21 @@ namespace DBWalletDotNet
                 throw Exceptions.ArgumentError(370u);
             }
 
-            var causeGCToCollect = new List<long>(idToCategory.Count);
+            var childIds = new List<long>(idToCategory.Count);
 
-            foreach (var thisCategoryStruct in idToCategory.Values)
+            foreach (var thisCategory in idToCategory.Values)
             {
-                if (parentCategoryId == thisCategoryStruct.ParentId)
+                if (parentCategoryId == thisCategory.ParentId)
                 {
-                    causeGCToCollect.Add(thisCategoryStruct.Id);
+                    childIds.Add(thisCategory.Id);
                 }
             }
 
             var compare = new CategoryNameComparer(idToCategory);
 
-            causeGCToCollect.Sort(compare);
+            childIds.Sort(compare);
 
-            return new System.Collections.ObjectModel.ReadOnlyCollection<long>(causeGCToCollect);
+            return new System.Collections.ObjectModel.ReadOnlyCollection<long>(childIds);
         }
 
         /// <summary>
@@ -361,11 +361,11 @@ namespace DBWalletDotNet
                 OpenFile();
             }
 
-            foreach (var thisCategoryStruct in idToCategory.Values)
+            foreach (var thisCategory in idToCategory.Values)
             {
-                if (name == thisCategoryStruct.Name)
+                if (name == thisCategory.Name)
                 {
-                    return thisCategoryStruct.Id;
+                    return thisCategory.Id;
                 }
             }
 
@@ -614,17 +614,17 @@ namespace DBWalletDotNet
             // The flag becomes true only after Cards is created. The finally block disposes the
             // base only when that construction threw, so a half-built wallet releases what it
             // holds.
-            bool thrown = false;
+            bool succeeded = false;
 
             try
             {
                 _cardsys = new Cards(this);
 
-                thrown = true;
+                succeeded = true;
             }
             finally
             {
-                if (!thrown)
+                if (!succeeded)
                 {
                     base.Dispose(true);
                 }
@@ -717,17 +717,15 @@ namespace DBWalletDotNet
         {
             Wallet wallet = new Wallet();
 
-            *(SByte*)walletNeedsPassword = 0;
+            *walletNeedsPassword = false;
 
             try
             {
                 wallet.Open(walletFullPath, true);
 
-                byte needsPassword = wallet.IsNoPassword ? (byte)1 : (byte)0;
+                *walletNeedsPassword = wallet.IsNoPassword;
 
-                *(byte*)walletNeedsPassword = needsPassword;
-
-                if (needsPassword == 0)
+                if (!*walletNeedsPassword)
                 {
                     if (!wallet.ProvidePassword(password))
                     {

@@ -213,8 +213,7 @@ namespace DBWalletDotNet
 			try
 			{
 				Create_Private(false, false);
-				const string TemplateCategoryName = "My Templates";
-				Int64 id = template.Categories.IdFromName(TemplateCategoryName);
+				Int64 id = template.Categories.IdFromName(MyTemplatesCategoryName);
 				// An id of 0 means the category was not found, so the name is reported as absent
 				// without a lookup.
 				return id != 0 && template.TemplateCards.CardExists(id, name);
@@ -295,7 +294,7 @@ namespace DBWalletDotNet
 			TemplateWalletAccess walletAccess = template;
 			if (walletAccess != null)
 			{
-				((IDisposable)walletAccess).Dispose();
+				walletAccess.Dispose();
 				template = null;
 			}
 		}
@@ -398,14 +397,14 @@ namespace DBWalletDotNet
 		}
 
 		[return: MarshalAs(UnmanagedType.U1)]
-		private bool OnDeleteTemplate(DeleteTemplateReason a)
+		private bool OnDeleteTemplate(DeleteTemplateReason reason)
 		{
 			// Applies the same single-target rule as the constructor, since only one yes or no
 			// answer can be used.
 			if (deleteTemplate.GetInvocationList().Length > 1)
 				throw ExceptionHub.Exceptions.ArgumentError(422u);
 
-			return deleteTemplate(a);
+			return deleteTemplate(reason);
 		}
 
 		/// <summary>

@@ -65,7 +65,7 @@ namespace ShutdownHooks
 
     [PrePrepareMethod]
     [SecurityCritical]
-    private void On_Unload(object nevermind, EventArgs eventArgs)
+    private void On_Unload(object sender, EventArgs eventArgs)
     {
       bool taken = false;
 
@@ -78,7 +78,7 @@ namespace ShutdownHooks
         foreach (EventHandler func in this)
         {
           // A handler that throws stops the ones still below it on the stack.
-          func(nevermind, eventArgs);
+          func(sender, eventArgs);
         }
       }
       finally

@@ -55,15 +55,15 @@ namespace ShutdownSupport
 		[SecuritySafeCritical]
 		private ShutdownHandlerStack()
 		{
-			EventHandler patchUpHandler = new EventHandler(AttemptPatchUp);
+			EventHandler unloadHandler = new EventHandler(RunHandlers);
 			// The same handler is hooked to both events, so it runs on unload and on exit.
-			AppDomain.CurrentDomain.DomainUnload += patchUpHandler;
-			AppDomain.CurrentDomain.ProcessExit += patchUpHandler;
+			AppDomain.CurrentDomain.DomainUnload += unloadHandler;
+			AppDomain.CurrentDomain.ProcessExit += unloadHandler;
 		}
 
 		[SecurityCritical]
         [PrePrepareMethod]
-        private void AttemptPatchUp(Object sender, EventArgs eventArgs)
+        private void RunHandlers(Object sender, EventArgs eventArgs)
         {
             bool lockTaken = false;
             RuntimeHelpers.PrepareConstrainedRegions();

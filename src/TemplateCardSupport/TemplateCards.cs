@@ -11,33 +11,33 @@ namespace TemplateCardSupport
 		}
 
 		/// <summary>
-		/// Copies the template record at the given handle into a new card, then sets its template
-		/// name and standard appearance.
+		/// Copies the record of the template with the given id into a new card, then sets its
+		/// template name and standard appearance.
 		/// </summary>
-		public unsafe Card CreateCardFromTemplate(long handle)
+		public unsafe Card CreateCardFromTemplate(long templateId)
 		{
-			Card recMetaHead = new Card(OwnerWallet, handle);
+			Card templateCard = new Card(OwnerWallet, templateId);
 
-			recMetaHead.LoadRecord();
+			templateCard.LoadRecord();
 
-			Card recCard = new Card();
+			Card card = new Card();
 			// A nonzero result means the copy failed; it is thrown with that code, so no partly
 			// filled card is returned.
-			int ret = NativeMethods.DuplicateCardRecord((CardRec*)recCard.nativeHandle, NativeMethods.GetCardRecordData((CardRec*)recMetaHead.nativeHandle));
-			if (ret != 0)
-				throw ExceptionHub.Exceptions.NativeError("DDCardRec::DupRecord", ret);
+			int error = NativeMethods.DuplicateCardRecord(card.nativeHandle, NativeMethods.GetCardRecordData(templateCard.nativeHandle));
+			if (error != 0)
+				throw ExceptionHub.Exceptions.NativeError("DDCardRec::DupRecord", error);
 
-			NativeMethods.SetCardRecordFlags((CardRec*)recCard.nativeHandle, 4);
+			NativeMethods.SetCardRecordFlags(card.nativeHandle, 4);
 
-			recCard.ReloadFromRecord();
+			card.ReloadFromRecord();
 
-			// Set the card's name to the template's name
-			recCard.TemplateName = recMetaHead.Name;
+			// The new card records the name of the template it came from
+			card.TemplateName = templateCard.Name;
 
 			// set the default types
-			recCard.CardAppearance = CardAppearanceType.Standard;
+			card.CardAppearance = CardAppearanceType.Standard;
 
-			return recCard;
+			return card;
 		}
 
 		internal sealed override void Load()

@@ -26,11 +26,11 @@ namespace TemplateSetSupport
 			templateCard.LoadRecord();
 
 			Card card = new Card();
-			int error = NativeMethods.DuplicateCardRecord((CardRec*)card.nativeHandle, NativeMethods.GetCardRecordData((CardRec*)templateCard.nativeHandle));
+			int error = NativeMethods.DuplicateCardRecord(card.nativeHandle, NativeMethods.GetCardRecordData(templateCard.nativeHandle));
 			if (error != 0)
 				throw ExceptionHub.Exceptions.NativeError("DDCardRec::DupRecord", error);
 
-			NativeMethods.SetCardRecordFlags((CardRec*)card.nativeHandle, 4);
+			NativeMethods.SetCardRecordFlags(card.nativeHandle, 4);
 			card.ReloadFromRecord();
 			card.TemplateName = templateCard.Name;
 			card.CardAppearance = CardAppearanceType.Standard;

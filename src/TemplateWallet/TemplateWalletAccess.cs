@@ -16,21 +16,21 @@ namespace TemplateWallet
 	{
 		public TemplateWalletAccess()
 		{
-			// search becomes true only once the object set is assigned. If the constructor throws,
-			// Dispose(true) releases what was built before the exception propagates.
-			bool search = false;
+			// succeeded becomes true only once the object set is assigned. If the constructor
+			// throws, Dispose(true) releases what was built before the exception propagates.
+			bool succeeded = false;
 
 			try 
 			{
 				// Initialize all the object sets
 				_cardsys = new TemplateSet(this);
 
-				search = true;
+				succeeded = true;
 			}
 			finally 
 			{
 				// If an exception occurred, Close all object sets and free memory
-				if (!search)
+				if (!succeeded)
 					Dispose(true);
 			}
 		}

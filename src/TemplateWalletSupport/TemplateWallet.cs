@@ -30,10 +30,10 @@ namespace TemplateWalletSupport
 		}
 
 		[return: MarshalAs(UnmanagedType.U1)]
-		public static bool UpgradeWallet(string walletPath, ProvidePassword passwordProvider)
+		public static bool UpgradeWallet(string backupFolder, ProvidePassword passwordProvider)
 		{
 			// The returned string collection is discarded; callers learn only the bool.
-			return WalletBase.UpgradeWalletToCurrentVersion(Templates.Path, walletPath, passwordProvider, true, out ReadOnlyCollection<string> unused);
+			return WalletBase.UpgradeWalletToCurrentVersion(Templates.Path, backupFolder, passwordProvider, true, out ReadOnlyCollection<string> unused);
 		}
 
 		public TemplateCards TemplateCards

@@ -26,16 +26,14 @@ namespace WalletApp
                 }
             }
         }
-        unsafe public static bool UpgradeWallet(string password, ProvidePassword provider) 
+        public static bool UpgradeWallet(string backupFolder, ProvidePassword provider) 
         {
-            bool result;
-            ReadOnlyCollection<string> changeLog = null;
-            result = WalletBase.UpgradeWalletToCurrentVersion(Templates.Path, password, provider, true, out changeLog);
-            return result;
+            ReadOnlyCollection<string> changeLog;
+            return WalletBase.UpgradeWalletToCurrentVersion(Templates.Path, backupFolder, provider, true, out changeLog);
         }
         /// <summary>
         /// The as cast yields null when _cardsys is not a Cards.
         /// </summary>
-        public Cards Store { get { Cards result = (_cardsys as Cards); return result; } }
+        public Cards Store { get { return _cardsys as Cards; } }
     }
 }

@@ -28,11 +28,11 @@ namespace Wallet.Sorting
 			this.names = dictionary;
 		}
 
-		public int Compare(long i, long y)
+		public int Compare(long x, long y)
 		{
 			// Both ids must be keys in the dictionary, or the indexer throws KeyNotFoundException
 			// partway through the sort.
-			return DBWalletDotNet.Wallet.StringCompareForSort(this.names[i], this.names[y], true);
+			return DBWalletDotNet.Wallet.StringCompareForSort(this.names[x], this.names[y], true);
 		}
 
 		private Dictionary<long, string> names;
