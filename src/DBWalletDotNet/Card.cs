@@ -194,11 +194,11 @@ namespace DBWalletDotNet
         {
             get
             {
-                return NativeMethods.GetLong64Field((RecordBase*)nativeHandle, 40966);
+                return NativeMethods.GetLong64Field((RecordBase*)nativeHandle, NativeMethods.CardIdField);
             }
             internal set
             {
-                SetLong64Field(40966, value);
+                SetLong64Field(NativeMethods.CardIdField, value);
             }
         }
 
@@ -206,14 +206,14 @@ namespace DBWalletDotNet
         {
             get
             {
-                return NativeMethods.GetLong64Field((RecordBase*)nativeHandle, 40961);
+                return NativeMethods.GetLong64Field((RecordBase*)nativeHandle, NativeMethods.CategoryField);
             }
             set
             {
                 // The category, colour, icon, gradient, view and image-position setters all call
                 // this before writing.
                 MakeDynamic();
-                ThrowIfNotOk("DDCardRec::SetCategoryId", NativeMethods.SetLong64Field((RecordBase*)nativeHandle, 40961, value));
+                ThrowIfNotOk("DDCardRec::SetCategoryId", NativeMethods.SetLong64Field((RecordBase*)nativeHandle, NativeMethods.CategoryField, value));
             }
         }
 
@@ -254,7 +254,7 @@ namespace DBWalletDotNet
                 }
                 // Only kinds 0 to 31 are accepted, the same range GetDescriptionForCardKind
                 // enforces.
-                if ((int)value.Value < 0 || (int)value.Value > 31)
+                if ((int)value.Value < 0 || (int)value.Value > (int)CardKind.InternetServiceProvider)
                 {
                     throw new ArgumentOutOfRangeException("kind");
                 }
@@ -291,7 +291,7 @@ namespace DBWalletDotNet
             get
             {
                 EnsureLoaded();
-                char* value = (char*)NativeMethods.GetCharField((RecordBase*)nativeHandle, 32868);
+                char* value = (char*)NativeMethods.GetCharField((RecordBase*)nativeHandle, Fields.Common.Notes);
                 if (value == null)
                 {
                     return null;
@@ -304,7 +304,7 @@ namespace DBWalletDotNet
         {
             get
             {
-                return NativeMethods.GetCharField((RecordBase*)nativeHandle, 32781) == null ? IconKind.Standard : IconKind.Custom;
+                return NativeMethods.GetCharField((RecordBase*)nativeHandle, NativeMethods.CustomIconField) == null ? IconKind.Standard : IconKind.Custom;
             }
         }
 
@@ -312,7 +312,7 @@ namespace DBWalletDotNet
         {
             get
             {
-                char* value = (char*)NativeMethods.GetCharField((RecordBase*)nativeHandle, 32781);
+                char* value = (char*)NativeMethods.GetCharField((RecordBase*)nativeHandle, NativeMethods.CustomIconField);
                 if (value != null)
                 {
                     return new string(value);
@@ -325,7 +325,7 @@ namespace DBWalletDotNet
         {
             get
             {
-                short icon = (short)NativeMethods.GetShortField((RecordBase*)nativeHandle, 8);
+                short icon = (short)NativeMethods.GetShortField((RecordBase*)nativeHandle, NativeMethods.StandardIconField);
                 // Zero or negative stored values mean no explicit icon, so the kind's default icon
                 // is returned. Null is returned only when no kind is set.
                 if (icon <= 0)
@@ -344,7 +344,7 @@ namespace DBWalletDotNet
                 if (value.HasValue)
                 {
                     // Explicit standard icons must be 1 to 63. Null is the way to clear.
-                    if ((int)value.Value < 1 || (int)value.Value > 63)
+                    if ((int)value.Value < 1 || (int)value.Value > (int)Limits.StandardIconLastEx)
                     {
                         throw new ArgumentOutOfRangeException("standardIcon");
                     }
@@ -356,10 +356,10 @@ namespace DBWalletDotNet
                 // Clearing the icon removes the custom icon field first, which also makes IconKind
                 // report Standard. The standard icon field is removed only if that first delete
                 // succeeds.
-                int result = NativeMethods.DeleteField((RecordBase*)nativeHandle, 32781);
+                int result = NativeMethods.DeleteField((RecordBase*)nativeHandle, NativeMethods.CustomIconField);
                 if (result == 0)
                 {
-                    result = NativeMethods.DeleteField((RecordBase*)nativeHandle, 8);
+                    result = NativeMethods.DeleteField((RecordBase*)nativeHandle, NativeMethods.StandardIconField);
                 }
                 ThrowIfNotOk("DDCardRec::DeleteField", result);
             }
@@ -369,7 +369,7 @@ namespace DBWalletDotNet
         {
             get
             {
-                short icon = (short)NativeMethods.GetShortField((RecordBase*)nativeHandle, 8);
+                short icon = (short)NativeMethods.GetShortField((RecordBase*)nativeHandle, NativeMethods.StandardIconField);
                 // Unlike StandardIcon, this does not fall back to the kind default; an unset or
                 // non-positive value gives null.
                 if (icon <= 0)
@@ -651,7 +651,7 @@ namespace DBWalletDotNet
             }
             // Paths longer than 260 characters, the classic Windows MAX_PATH, are rejected before
             // anything is recorded.
-            if (path.Length > 260)
+            if (path.Length > Limits.AttachedPathMaximumLength)
             {
                 throw ExceptionHub.Exceptions.ArgumentError(438u);
             }
@@ -700,7 +700,7 @@ namespace DBWalletDotNet
 
         public static string GetDescriptionForCardKind(CardKind kind)
         {
-            if ((int)kind < 0 || (int)kind > 31)
+            if ((int)kind < 0 || (int)kind > (int)CardKind.InternetServiceProvider)
             {
                 throw ExceptionHub.Exceptions.ArgumentError(111u);
             }
@@ -712,7 +712,7 @@ namespace DBWalletDotNet
             get
             {
                 Categories categories = owner != null ? owner.OwnerWallet.Categories : null;
-                long categoryId = NativeMethods.GetLong64Field((RecordBase*)nativeHandle, 40961);
+                long categoryId = NativeMethods.GetLong64Field((RecordBase*)nativeHandle, NativeMethods.CategoryField);
                 List<long> ancestors = new List<long>();
                 // Walks parent links until id 0. Inserting at the front puts the root first; for
                 // example, a card in 7 whose parent is 3, and 3's parent is 0, gives [3, 7].
@@ -764,15 +764,15 @@ namespace DBWalletDotNet
             {
                 int[] faceFields = GetFaceFieldIds();
                 int[] detailFields = GetDetailFieldIds();
-                // The candidates are face fields, then detail fields, then 32868 (Notes), 32772
-                // and 32773 in the last three slots.
+                // The candidates are face fields, then detail fields, then Notes and the two
+                // attachment paths in the last three slots.
                 int count = faceFields.Length + detailFields.Length + 3;
                 int[] candidates = new int[count];
                 faceFields.CopyTo(candidates, 0);
                 detailFields.CopyTo(candidates, faceFields.Length);
-                candidates[count - 3] = 32868;
-                candidates[count - 2] = 32772;
-                candidates[count - 1] = 32773;
+                candidates[count - 3] = Fields.Common.Notes;
+                candidates[count - 2] = Fields.Common.AttachedFilePathGraphics;
+                candidates[count - 1] = Fields.Common.AttachedFilePathGeneric;
                 ReadOnlyCollection<int> valued = FilterValuedFields(candidates);
                 int[] ordered = new int[valued.Count];
                 int next = 0;
@@ -818,7 +818,7 @@ namespace DBWalletDotNet
             {
                 // Skips the first 2 bytes of the raw field and copies 8 shorts, so the field must
                 // hold at least 18 bytes.
-                short* hash = (short*)((byte*)NativeMethods.GetRawField((RecordBase*)nativeHandle, 49160) + 2);
+                short* hash = (short*)((byte*)NativeMethods.GetRawField((RecordBase*)nativeHandle, NativeMethods.EncryptedDataField) + 2);
                 short[] result = new short[8];
                 for (int i = 0; i < 8; i++)
                 {
@@ -945,9 +945,9 @@ namespace DBWalletDotNet
 
         internal static void ThrowIfNotOk(string function, int result)
         {
-            // 1003 is checked before the generic non-zero case so that out-of-space gets its own
+            // Out-of-space is checked before the generic non-zero case so that it gets its own
             // exception type. 0 is success.
-            if (result == 1003)
+            if (result == NativeMethods.ErrorCardOutOfSpace)
             {
                 throw new CardOutOfSpaceException();
             }
@@ -1150,10 +1150,10 @@ namespace DBWalletDotNet
 
         private void InitializeNew(bool willBeShortcut)
         {
-            // A new record gets the last-field marker and field 4116 set to 0. Shortcut cards skip
-            // the standard appearance flag.
+            // A new record gets the last-field marker and its flags field set to 0. Shortcut cards
+            // skip the standard appearance flag.
             ThrowIfNotOk("DDCardRec::SetLastField", NativeMethods.SetLastField((RecordBase*)nativeHandle));
-            SetShortField(4116, 0);
+            SetShortField(NativeMethods.FlagsField, 0);
             if (!willBeShortcut)
             {
                 SetShowFlag(128, true);
@@ -1235,7 +1235,7 @@ namespace DBWalletDotNet
         {
             // Notes is checked before the kind switch, so it gets label 367 even for kinds the
             // switch would reject.
-            if (fieldId == 32868)
+            if (fieldId == Fields.Common.Notes)
             {
                 return 367u;
             }

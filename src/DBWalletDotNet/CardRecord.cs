@@ -162,7 +162,7 @@ namespace DBWalletDotNet
             }
             for (int slot = 0; slot < AttachmentSlotCount; slot++)
             {
-                ushort pathField = (ushort)(32772 + slot);
+                ushort pathField = (ushort)(Fields.Common.AttachedFilePathGraphics + slot);
                 ushort dataField = (ushort)(49156 + slot);
                 if (attachmentDeleted[slot])
                 {
@@ -206,8 +206,8 @@ namespace DBWalletDotNet
             }
             FixLength(32770, Limits.CardNameMaximumLength, throwErrors);
             FixLength(32783, Limits.TemplateNameMaximumLength, throwErrors);
-            FixLength(32781, Limits.CustomIconMaximumLength, throwErrors);
-            FixLength(32868, Limits.CardNotesMaximumLength, throwErrors);
+            FixLength(NativeMethods.CustomIconField, Limits.CustomIconMaximumLength, throwErrors);
+            FixLength(Fields.Common.Notes, Limits.CardNotesMaximumLength, throwErrors);
             foreach (int fieldId in GetFaceFieldIds())
             {
                 FixLength((ushort)fieldId, Limits.CardFieldValueMaximumLength, throwErrors);
@@ -250,13 +250,13 @@ namespace DBWalletDotNet
 
         private bool GetShowFlag(int flag)
         {
-            return (NativeMethods.GetShortField((RecordBase*)nativeHandle, 4116) & flag) != 0;
+            return (NativeMethods.GetShortField((RecordBase*)nativeHandle, NativeMethods.FlagsField) & flag) != 0;
         }
 
         private void SetShowFlag(int flag, bool value)
         {
-            int flags = NativeMethods.GetShortField((RecordBase*)nativeHandle, 4116);
-            SetShortField(4116, (ushort)(value ? flags | flag : flags & ~flag));
+            int flags = NativeMethods.GetShortField((RecordBase*)nativeHandle, NativeMethods.FlagsField);
+            SetShortField(NativeMethods.FlagsField, (ushort)(value ? flags | flag : flags & ~flag));
         }
 
         /// <summary>Colours are kept as R + G*256 + B*65536; a missing field is no colour.</summary>

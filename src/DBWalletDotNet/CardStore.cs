@@ -78,7 +78,7 @@ namespace DBWalletDotNet
             using (Card template = new Card())
             {
                 Card.ThrowIfNotOk("DDCardRec::DupRecord", NativeMethods.DuplicateCardRecord(template.nativeHandle, NativeMethods.GetCardRecordData(card.nativeHandle)));
-                NativeMethods.SetCardRecordFlags(template.nativeHandle, 4);
+                NativeMethods.SetCardRecordFlags(template.nativeHandle, NativeMethods.NewRecordFlag);
                 template.ReloadFromRecord();
                 template.Kind = card.Kind;
                 Card.ThrowIfNotOk("DDCardRec::SetCharField", NativeMethods.SetText((RecordBase*)template.nativeHandle, 32770, templateName));
@@ -120,7 +120,7 @@ namespace DBWalletDotNet
             foreach (KeyValuePair<long, IntPtr> card in m_owner.Records.Cards)
             {
                 RecordBase* record = (RecordBase*)card.Value;
-                if (card.Key != exceptId && NativeMethods.GetLong64Field(record, 40961) == categoryId && NativeMethods.GetText(record, 32770) == name)
+                if (card.Key != exceptId && NativeMethods.GetLong64Field(record, NativeMethods.CategoryField) == categoryId && NativeMethods.GetText(record, 32770) == name)
                 {
                     return card.Key;
                 }
@@ -135,7 +135,7 @@ namespace DBWalletDotNet
             foreach (KeyValuePair<long, IntPtr> card in m_owner.Records.Cards)
             {
                 RecordBase* record = (RecordBase*)card.Value;
-                if (categoryId == 0 || NativeMethods.GetLong64Field(record, 40961) == categoryId)
+                if (categoryId == 0 || NativeMethods.GetLong64Field(record, NativeMethods.CategoryField) == categoryId)
                 {
                     names.Add(card.Key, NativeMethods.GetText(record, 32770));
                 }

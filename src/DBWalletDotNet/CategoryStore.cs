@@ -25,11 +25,11 @@ namespace DBWalletDotNet
             {
                 RecordBase* record = (RecordBase*)pointer;
                 Category category = new Category();
-                category.SetId(NativeMethods.GetLong64Field(record, 40966));
+                category.SetId(NativeMethods.GetLong64Field(record, NativeMethods.CardIdField));
                 category.Name = NativeMethods.GetText(record, 32770);
-                category.ParentId = NativeMethods.GetLong64Field(record, 40961);
-                category.StandardIcon = (StandardIcon)NativeMethods.GetShortField(record, 8);
-                category.CustomIcon = NativeMethods.GetText(record, 32781);
+                category.ParentId = NativeMethods.GetLong64Field(record, NativeMethods.CategoryField);
+                category.StandardIcon = (StandardIcon)NativeMethods.GetShortField(record, NativeMethods.StandardIconField);
+                category.CustomIcon = NativeMethods.GetText(record, NativeMethods.CustomIconField);
                 category.RawTemplate = NativeMethods.GetText(record, 32783);
                 category.DefaultKind = (CardKind)NativeMethods.GetShortField(record, 1);
                 category.OwnerCategories = this;
@@ -56,11 +56,11 @@ namespace DBWalletDotNet
             {
                 RecordBase* record = NativeMethods.CreateRecord();
                 file.Categories.Add((IntPtr)record);
-                Card.ThrowIfNotOk("DDRec::SetLong64Field", NativeMethods.SetLong64Field(record, 40966, category.Id));
-                Card.ThrowIfNotOk("DDRec::SetLong64Field", NativeMethods.SetLong64Field(record, 40961, category.ParentId));
+                Card.ThrowIfNotOk("DDRec::SetLong64Field", NativeMethods.SetLong64Field(record, NativeMethods.CardIdField, category.Id));
+                Card.ThrowIfNotOk("DDRec::SetLong64Field", NativeMethods.SetLong64Field(record, NativeMethods.CategoryField, category.ParentId));
                 Card.ThrowIfNotOk("DDRec::SetCharField", NativeMethods.SetText(record, 32770, category.Name));
-                Card.ThrowIfNotOk("DDRec::SetShortField", NativeMethods.SetShortField(record, 8, (ushort)category.StandardIcon));
-                Card.ThrowIfNotOk("DDRec::SetCharField", NativeMethods.SetText(record, 32781, category.CustomIcon));
+                Card.ThrowIfNotOk("DDRec::SetShortField", NativeMethods.SetShortField(record, NativeMethods.StandardIconField, (ushort)category.StandardIcon));
+                Card.ThrowIfNotOk("DDRec::SetCharField", NativeMethods.SetText(record, NativeMethods.CustomIconField, category.CustomIcon));
                 Card.ThrowIfNotOk("DDRec::SetCharField", NativeMethods.SetText(record, 32783, category.RawTemplate));
                 Card.ThrowIfNotOk("DDRec::SetShortField", NativeMethods.SetShortField(record, 1, (ushort)category.DefaultKind));
             }

@@ -79,22 +79,22 @@ namespace DBWalletDotNet
 
         private const int ErrorUnsupportedVersion = 1;
         private const int ErrorReadOnly = 2;
-        private const int ErrorCardOutOfSpace = 1003;
+        internal const int ErrorCardOutOfSpace = 1003;
 
         /// <summary>A record holds at most this many bytes of values.</summary>
         private const int RecordMaximumSize = Limits.WalletMaximumSize;
 
         /// <summary>Record flag: the record belongs to no wallet yet.</summary>
-        private const int NewRecordFlag = 4;
+        internal const int NewRecordFlag = 4;
 
         private const ushort TypeField = 1;
-        private const ushort StandardIconField = 8;
-        private const ushort FlagsField = 4116;
-        private const ushort CategoryField = 0xA001;
-        private const ushort CardIdField = 0xA006;
-        private const ushort CustomIconField = 0x800D;
+        internal const ushort StandardIconField = 8;
+        internal const ushort FlagsField = 4116;
+        internal const ushort CategoryField = 0xA001;
+        internal const ushort CardIdField = 0xA006;
+        internal const ushort CustomIconField = 0x800D;
         private const ushort SafeLocationField = 0x8011;
-        private const ushort EncryptedDataField = 0xC008;
+        internal const ushort EncryptedDataField = 0xC008;
         private const ushort FirstKindField = 0x8016;
 
         private static int defaultDatabaseVersion = WalletBase.DatabaseVersion;
@@ -422,7 +422,7 @@ namespace DBWalletDotNet
 
         internal static char* GetAttachmentPath(CardRec* card, bool graphics)
         {
-            return GetCharField(&card->Record, (ushort)(graphics ? 0x8004 : 0x8005));
+            return GetCharField(&card->Record, (ushort)(graphics ? Fields.Common.AttachedFilePathGraphics : Fields.Common.AttachedFilePathGeneric));
         }
 
         /// <summary>

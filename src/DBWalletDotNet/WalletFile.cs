@@ -38,7 +38,7 @@ namespace DBWalletDotNet
     internal sealed unsafe class WalletFile
     {
         private const int ChecksumSize = 32;
-        private const int ErrorWalletOutOfSpace = 31;
+        internal const int ErrorWalletOutOfSpace = 31;
         private static readonly byte[] Magic = Encoding.ASCII.GetBytes("DBWL");
         private static readonly byte[] BodyMagic = Encoding.ASCII.GetBytes("WLTB");
 
@@ -177,7 +177,7 @@ namespace DBWalletDotNet
                     }
                     else if (section == 1)
                     {
-                        Cards.Add(NativeMethods.GetLong64Field(record, 40966), (IntPtr)record);
+                        Cards.Add(NativeMethods.GetLong64Field(record, NativeMethods.CardIdField), (IntPtr)record);
                     }
                     else
                     {

@@ -27,7 +27,7 @@ namespace TemplateCardSupport
 			if (error != 0)
 				throw ExceptionHub.Exceptions.NativeError("DDCardRec::DupRecord", error);
 
-			NativeMethods.SetCardRecordFlags(card.nativeHandle, 4);
+			NativeMethods.SetCardRecordFlags(card.nativeHandle, NativeMethods.NewRecordFlag);
 
 			card.ReloadFromRecord();
 

@@ -30,7 +30,7 @@ namespace TemplateSetSupport
 			if (error != 0)
 				throw ExceptionHub.Exceptions.NativeError("DDCardRec::DupRecord", error);
 
-			NativeMethods.SetCardRecordFlags(card.nativeHandle, 4);
+			NativeMethods.SetCardRecordFlags(card.nativeHandle, NativeMethods.NewRecordFlag);
 			card.ReloadFromRecord();
 			card.TemplateName = templateCard.Name;
 			card.CardAppearance = CardAppearanceType.Standard;

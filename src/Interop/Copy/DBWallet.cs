@@ -47,9 +47,9 @@ namespace Wallet.Errors
 		public static Exception CreateException(string message, int errorCode)
 		{
 			Exception result;
-			// Code 31 is the full-storage code and gets its own exception type, so the message
-			// passed in is dropped.
-			if (errorCode == 31)
+			// The wallet-out-of-space code gets its own exception type, so the message passed in
+			// is dropped.
+			if (errorCode == WalletFile.ErrorWalletOutOfSpace)
 			{
 				result = new WalletOutOfSpaceException();
 			}
