@@ -90,34 +90,34 @@ namespace DBWalletDotNet
 			this.EnsureLoaded();
 			// Writes the cached kind into the native record before searching. A full record
 			// surfaces here as CardOutOfSpaceException.
-			int num = NativeMethods.SetType(this.card, (short)this.kind.Value);
-			if (num != 0)
+			int result = NativeMethods.SetType(this.card, (short)this.kind.Value);
+			if (result != 0)
 			{
-				string text = "DDCardRec::SetType";
-				if (num == 1003)
+				string function = "DDCardRec::SetType";
+				if (result == 1003)
 				{
 					throw new CardOutOfSpaceException();
 				}
-				throw ErrorFactory.FromNativeError(text, num);
+				throw ErrorFactory.FromNativeError(function, result);
 			}
 			return NativeMethods.FindFieldWithKind(this.card, (DDCardRec.FieldKindCode)(short)fieldKind);
 		}
 
-		public unsafe void SetFieldKind(int fieldId, FieldKind ionForPassword)
+		public unsafe void SetFieldKind(int fieldId, FieldKind fieldKind)
 		{
 			this.EnsureLoaded();
 			// Demotion must run before the new kind is written. Otherwise FindFirstFieldWithKind
 			// could return fieldId itself and the old holder would keep the AutoPass kind.
-			this.DemoteOtherAutoPassField(fieldId, ionForPassword);
-			int num = NativeMethods.SetFieldKind(this.card, (ushort)fieldId, (DDCardRec.FieldKindCode)(short)ionForPassword);
-			if (num != 0)
+			this.DemoteOtherAutoPassField(fieldId, fieldKind);
+			int result = NativeMethods.SetFieldKind(this.card, (ushort)fieldId, (DDCardRec.FieldKindCode)(short)fieldKind);
+			if (result != 0)
 			{
-				string text = "DDCardRec::SetFieldKind";
-				if (num == 1003)
+				string function = "DDCardRec::SetFieldKind";
+				if (result == 1003)
 				{
 					throw new CardOutOfSpaceException();
 				}
-				throw ErrorFactory.FromNativeError(text, num);
+				throw ErrorFactory.FromNativeError(function, result);
 			}
 		}
 
@@ -264,15 +264,15 @@ namespace DBWalletDotNet
 				// Appearance and category setters make the record dynamic before their first
 				// write.
 				this.MakeDynamic();
-				int num = NativeMethods.SetLong64Field((DDRec*)this.card, 40961, value);
-				if (num != 0)
+				int result = NativeMethods.SetLong64Field((DDRec*)this.card, 40961, value);
+				if (result != 0)
 				{
-					string text = "DDCardRec::SetCategoryId";
-					if (num == 1003)
+					string function = "DDCardRec::SetCategoryId";
+					if (result == 1003)
 					{
 						throw new CardOutOfSpaceException();
 					}
-					throw ErrorFactory.FromNativeError(text, num);
+					throw ErrorFactory.FromNativeError(function, result);
 				}
 			}
 		}
@@ -287,8 +287,8 @@ namespace DBWalletDotNet
 			set
 			{
 				this.MakeDynamic();
-				int num = (value == ShowHide.Hide) ? 1 : 0;
-				this.SetShortField(17, (ushort)num);
+				int flag = (value == ShowHide.Hide) ? 1 : 0;
+				this.SetShortField(17, (ushort)flag);
 			}
 		}
 
@@ -384,19 +384,19 @@ namespace DBWalletDotNet
 		{
 			get
 			{
-				short num = (short)NativeMethods.GetShortField((DDRec*)this.card, 8);
+				short icon = (short)NativeMethods.GetShortField((DDRec*)this.card, 8);
 				// A non-positive stored icon means "use the kind's default". With no kind set, it
 				// reads as null.
-				if (num <= 0)
+				if (icon <= 0)
 				{
 					CardKind? cardKind = this.Kind;
 					if (!cardKind.HasValue)
 					{
 						return null;
 					}
-					num = NativeMethods.DefaultIconForKind((short)this.Kind.Value);
+					icon = NativeMethods.DefaultIconForKind((short)this.Kind.Value);
 				}
-				return (StandardIcon)num;
+				return (StandardIcon)icon;
 			}
 			set
 			{
@@ -407,15 +407,15 @@ namespace DBWalletDotNet
 						throw new ArgumentOutOfRangeException("standardIcon");
 					}
 					this.MakeDynamic();
-					int num = NativeMethods.SetStandardIcon(this.card, (int)value.Value);
-					if (num != 0)
+					int result = NativeMethods.SetStandardIcon(this.card, (int)value.Value);
+					if (result != 0)
 					{
-						string text = "DDCardRec::SetStandardIcon";
-						if (num == 1003)
+						string function = "DDCardRec::SetStandardIcon";
+						if (result == 1003)
 						{
 							throw new CardOutOfSpaceException();
 						}
-						throw ErrorFactory.FromNativeError(text, num);
+						throw ErrorFactory.FromNativeError(function, result);
 					}
 					return;
 				}
@@ -424,21 +424,21 @@ namespace DBWalletDotNet
 					// Clearing removes the custom icon first, then the standard one. If the first
 					// delete fails, the standard icon is kept and the error is thrown.
 					this.MakeDynamic();
-					int num2 = NativeMethods.DeleteField((DDRec*)this.card, 32781);
-					if (num2 == 0)
+					int result = NativeMethods.DeleteField((DDRec*)this.card, 32781);
+					if (result == 0)
 					{
-						num2 = NativeMethods.DeleteField((DDRec*)this.card, 8);
-						if (num2 == 0)
+						result = NativeMethods.DeleteField((DDRec*)this.card, 8);
+						if (result == 0)
 						{
 							return;
 						}
 					}
-					string text2 = "DDCardRec::DeleteField";
-					if (num2 == 1003)
+					string function = "DDCardRec::DeleteField";
+					if (result == 1003)
 					{
 						throw new CardOutOfSpaceException();
 					}
-					throw ErrorFactory.FromNativeError(text2, num2);
+					throw ErrorFactory.FromNativeError(function, result);
 				}
 			}
 		}
@@ -551,8 +551,8 @@ namespace DBWalletDotNet
 			set
 			{
 				this.MakeDynamic();
-				int num = (value == ViewKind.Flex) ? 1 : 0;
-				this.SetShortField(16, (ushort)num);
+				int flag = (value == ViewKind.Flex) ? 1 : 0;
+				this.SetShortField(16, (ushort)flag);
 			}
 		}
 
@@ -568,8 +568,7 @@ namespace DBWalletDotNet
 				{
 					throw new ArgumentOutOfRangeException("cornerShape");
 				}
-				byte b = (byte)((value == CornerShape.Rounded) ? 1 : 0);
-				this.SetFlag(4, b != 0);
+				this.SetFlag(4, value == CornerShape.Rounded);
 			}
 		}
 
@@ -581,8 +580,7 @@ namespace DBWalletDotNet
 			}
 			set
 			{
-				byte b = (byte)((value == ShowHide.Show) ? 1 : 0);
-				this.SetFlag(2, b != 0);
+				this.SetFlag(2, value == ShowHide.Show);
 			}
 		}
 
@@ -606,8 +604,7 @@ namespace DBWalletDotNet
 			}
 			set
 			{
-				byte b = (byte)((value == ShowHide.Show) ? 1 : 0);
-				this.SetFlag(8, b != 0);
+				this.SetFlag(8, value == ShowHide.Show);
 			}
 		}
 
@@ -619,8 +616,7 @@ namespace DBWalletDotNet
 			}
 			set
 			{
-				byte b = (byte)((value == ShowHide.Show) ? 1 : 0);
-				this.SetFlag(32, b != 0);
+				this.SetFlag(32, value == ShowHide.Show);
 			}
 		}
 
@@ -632,8 +628,7 @@ namespace DBWalletDotNet
 			}
 			set
 			{
-				byte b = (byte)((value == ShowHide.Show) ? 1 : 0);
-				this.SetFlag(64, b != 0);
+				this.SetFlag(64, value == ShowHide.Show);
 			}
 		}
 
@@ -645,8 +640,7 @@ namespace DBWalletDotNet
 			}
 			set
 			{
-				byte b = (byte)((value == CardAppearanceType.Standard) ? 1 : 0);
-				this.SetFlag(128, b != 0);
+				this.SetFlag(128, value == CardAppearanceType.Standard);
 			}
 		}
 
@@ -755,14 +749,14 @@ namespace DBWalletDotNet
 			}
 			if (this.attachmentFileName[(int)slot] != null)
 			{
-				string text = this.attachmentFileName[(int)slot];
+				string path = this.attachmentFileName[(int)slot];
 				// A pending embedded file reports only its file name; a linked file reports the
 				// full path.
 				if (this.attachmentFileType[(int)slot] == FileAttachmentKind.Embedded)
 				{
 					return System.IO.Path.GetFileName(this.attachmentFileName[(int)slot]);
 				}
-				return text;
+				return path;
 			}
 			else
 			{
@@ -794,25 +788,25 @@ namespace DBWalletDotNet
 		{
 			get
 			{
-				long num = NativeMethods.GetLong64Field((DDRec*)this.card, 40961);
+				long categoryId = NativeMethods.GetLong64Field((DDRec*)this.card, 40961);
 				Categories categories = this.parentColl != null ? this.parentColl.Wallet.Categories : null;
-				System.Collections.Generic.List<long> list = new System.Collections.Generic.List<long>();
-				if (num != 0L)
+				System.Collections.Generic.List<long> ancestors = new System.Collections.Generic.List<long>();
+				if (categoryId != 0L)
 				{
 					// Walks up parent links to a ParentId of 0, inserting at the front so the list
 					// runs root first. For example, category 7 with parent 3 gives [3, 7]. A card
 					// with no category gives an empty list.
 					while (true)
 					{
-						list.Insert(0, num);
-						num = categories.ById[num].ParentId;
-						if (num == 0L)
+						ancestors.Insert(0, categoryId);
+						categoryId = categories.ById[categoryId].ParentId;
+						if (categoryId == 0L)
 						{
 							break;
 						}
 					}
 				}
-				return list.AsReadOnly();
+				return ancestors.AsReadOnly();
 			}
 		}
 
@@ -855,34 +849,34 @@ namespace DBWalletDotNet
 				int[] faceFields = this.GetFaceFields();
 				int[] detailsFieldArray = this.GetDetailsFields();
 				// Appends three fields after face and details: 32868 (Notes), 32772 and 32773.
-				uint num = (uint)(faceFields.Length + detailsFieldArray.Length + 3);
-				int[] array = new int[(int)num];
-				faceFields.CopyTo(array, 0);
-				detailsFieldArray.CopyTo(array, faceFields.Length);
-				array[(int)(num - 3U)] = 32868;
-				array[(int)(num - 2U)] = 32772;
-				array[(int)(num - 1U)] = 32773;
-				ReadOnlyCollection<int> readOnlyCollection = this.FilterValuedFields(array);
-				int[] array2 = new int[readOnlyCollection.Count];
-				int num2 = 0;
-				int num3 = 0;
-				// Rebuilds the filtered result in array order (face, details, then the three
+				int count = faceFields.Length + detailsFieldArray.Length + 3;
+				int[] candidates = new int[count];
+				faceFields.CopyTo(candidates, 0);
+				detailsFieldArray.CopyTo(candidates, faceFields.Length);
+				candidates[count - 3] = 32868;
+				candidates[count - 2] = 32772;
+				candidates[count - 1] = 32773;
+				ReadOnlyCollection<int> valued = this.FilterValuedFields(candidates);
+				int[] ordered = new int[valued.Count];
+				int next = 0;
+				int index = 0;
+				// Rebuilds the filtered result in candidate order (face, details, then the three
 				// extras), whatever order the filter returned.
-				if (0 < array.Length)
+				if (0 < candidates.Length)
 				{
 					do
 					{
-						int num4 = array[num3];
-						if (readOnlyCollection.IndexOf(num4) >= 0)
+						int fieldId = candidates[index];
+						if (valued.IndexOf(fieldId) >= 0)
 						{
-							array2[num2] = num4;
-							num2++;
+							ordered[next] = fieldId;
+							next++;
 						}
-						num3++;
+						index++;
 					}
-					while (num3 < array.Length);
+					while (index < candidates.Length);
 				}
-				return Array.AsReadOnly<int>(array2);
+				return Array.AsReadOnly<int>(ordered);
 			}
 		}
 
@@ -914,16 +908,16 @@ namespace DBWalletDotNet
 			{
 				// Skips the first two bytes of the field data and copies the next eight shorts
 				// into a new array, so callers get a copy, not a view of the native record.
-				short* ptr = (short*)((byte*)NativeMethods.GetFieldData((DDRec*)this.card, 49160) + 2);
-				short[] array = new short[8];
-				int num = 0;
+				short* hash = (short*)((byte*)NativeMethods.GetFieldData((DDRec*)this.card, 49160) + 2);
+				short[] result = new short[8];
+				int i = 0;
 				do
 				{
-					array[num] = ptr[num];
-					num++;
+					result[i] = hash[i];
+					i++;
 				}
-				while (num < 8);
-				return array;
+				while (i < 8);
+				return result;
 			}
 		}
 
@@ -937,7 +931,7 @@ namespace DBWalletDotNet
 				// shifted.
 				uint count = (uint)(value.Length + 2);
 				uint size;
-				if (count <= 2147483647u)
+				if (count <= int.MaxValue)
 				{
 					size = count << 1;
 				}
@@ -956,10 +950,10 @@ namespace DBWalletDotNet
 					{
 						buffer[i + 2] = value[i];
 					}
-					int num = NativeMethods.SetCharsEmbeddedField(this.card, (ushort*)buffer, value.Length + 2);
-					if (num != 0)
+					int result = NativeMethods.SetCharsEmbeddedField(this.card, (ushort*)buffer, value.Length + 2);
+					if (result != 0)
 					{
-						Card.CheckResult("DDCardRec::AddEncryptedFields", num);
+						Card.CheckResult("DDCardRec::AddEncryptedFields", result);
 					}
 				}
 				finally
@@ -1071,15 +1065,15 @@ namespace DBWalletDotNet
 
 		internal unsafe void SetLong64Field(ushort fieldId, long value)
 		{
-			int num = NativeMethods.SetLong64Field((DDRec*)this.card, fieldId, value);
-			if (num != 0)
+			int result = NativeMethods.SetLong64Field((DDRec*)this.card, fieldId, value);
+			if (result != 0)
 			{
-				string text = "DDCardRec::SetLong64Field";
-				if (num == 1003)
+				string function = "DDCardRec::SetLong64Field";
+				if (result == 1003)
 				{
 					throw new CardOutOfSpaceException();
 				}
-				throw ErrorFactory.FromNativeError(text, num);
+				throw ErrorFactory.FromNativeError(function, result);
 			}
 		}
 
@@ -1201,15 +1195,15 @@ namespace DBWalletDotNet
 
 		private unsafe void MakeDynamic()
 		{
-			int num = NativeMethods.MakeDynamic((DDRec*)this.card);
-			if (num != 0)
+			int result = NativeMethods.MakeDynamic((DDRec*)this.card);
+			if (result != 0)
 			{
-				string text = "DDCardRec::MakeDynamic";
-				if (num == 1003)
+				string function = "DDCardRec::MakeDynamic";
+				if (result == 1003)
 				{
 					throw new CardOutOfSpaceException();
 				}
-				throw ErrorFactory.FromNativeError(text, num);
+				throw ErrorFactory.FromNativeError(function, result);
 			}
 		}
 
@@ -1217,15 +1211,15 @@ namespace DBWalletDotNet
 		{
 			// Every new card runs SetLastField, then sets field 4116 to 0. Only cards that will
 			// not be shortcuts get flag 128, the Standard appearance.
-			int num = NativeMethods.SetLastField((DDRec*)this.card);
-			if (num != 0)
+			int result = NativeMethods.SetLastField((DDRec*)this.card);
+			if (result != 0)
 			{
-				string text = "DDCardRec::SetLastField";
-				if (num == 1003)
+				string function = "DDCardRec::SetLastField";
+				if (result == 1003)
 				{
 					throw new CardOutOfSpaceException();
 				}
-				throw ErrorFactory.FromNativeError(text, num);
+				throw ErrorFactory.FromNativeError(function, result);
 			}
 			this.SetShortField(4116, 0);
 			if (!willBeShortcut)
@@ -1243,15 +1237,15 @@ namespace DBWalletDotNet
 				// Packs the colour as R in the low byte, then G, then B; alpha is dropped. For
 				// example, R=1, G=2, B=3 gives 1 + (2 + 3*256)*256 = 197121 (0x030201).
 				int packed = value.R + (value.G + value.B * 256) * 256;
-				int num = NativeMethods.SetLongField((DDRec*)this.card, fieldId, (uint)packed);
-				if (num != 0)
+				int result = NativeMethods.SetLongField((DDRec*)this.card, fieldId, (uint)packed);
+				if (result != 0)
 				{
-					string text = "DDCardRec::SetLongField";
-					if (num == 1003)
+					string function = "DDCardRec::SetLongField";
+					if (result == 1003)
 					{
 						throw new CardOutOfSpaceException();
 					}
-					throw ErrorFactory.FromNativeError(text, num);
+					throw ErrorFactory.FromNativeError(function, result);
 				}
 				return;
 			}
@@ -1260,57 +1254,57 @@ namespace DBWalletDotNet
 
 		private unsafe void SetCharField(ushort fieldId, char* value)
 		{
-			int num = NativeMethods.SetCharField((DDRec*)this.card, fieldId, value);
-			if (num != 0)
+			int result = NativeMethods.SetCharField((DDRec*)this.card, fieldId, value);
+			if (result != 0)
 			{
-				string text = "DDCardRec::SetCharField";
-				if (num == 1003)
+				string function = "DDCardRec::SetCharField";
+				if (result == 1003)
 				{
 					throw new CardOutOfSpaceException();
 				}
-				throw ErrorFactory.FromNativeError(text, num);
+				throw ErrorFactory.FromNativeError(function, result);
 			}
 		}
 
 		private unsafe void DeleteField(ushort fieldId)
 		{
-			int num = NativeMethods.DeleteField((DDRec*)this.card, fieldId);
-			if (num != 0)
+			int result = NativeMethods.DeleteField((DDRec*)this.card, fieldId);
+			if (result != 0)
 			{
-				string text = "DDCardRec::DeleteField";
-				if (num == 1003)
+				string function = "DDCardRec::DeleteField";
+				if (result == 1003)
 				{
 					throw new CardOutOfSpaceException();
 				}
-				throw ErrorFactory.FromNativeError(text, num);
+				throw ErrorFactory.FromNativeError(function, result);
 			}
 		}
 
 		private unsafe void SetShortField(ushort fieldId, ushort value)
 		{
-			int num = NativeMethods.SetShortField((DDRec*)this.card, fieldId, value);
-			if (num != 0)
+			int result = NativeMethods.SetShortField((DDRec*)this.card, fieldId, value);
+			if (result != 0)
 			{
-				string text = "DDCardRec::SetShortField";
-				if (num == 1003)
+				string function = "DDCardRec::SetShortField";
+				if (result == 1003)
 				{
 					throw new CardOutOfSpaceException();
 				}
-				throw ErrorFactory.FromNativeError(text, num);
+				throw ErrorFactory.FromNativeError(function, result);
 			}
 		}
 
 		private unsafe void EnumerateFields(FieldIterator* iterator)
 		{
-			int num = NativeMethods.EnumerateFields((DDRec*)this.card, iterator);
-			if (num != 0)
+			int result = NativeMethods.EnumerateFields((DDRec*)this.card, iterator);
+			if (result != 0)
 			{
-				string text = "DDCardRec::EnumerateFields";
-				if (num == 1003)
+				string function = "DDCardRec::EnumerateFields";
+				if (result == 1003)
 				{
 					throw new CardOutOfSpaceException();
 				}
-				throw ErrorFactory.FromNativeError(text, num);
+				throw ErrorFactory.FromNativeError(function, result);
 			}
 		}
 
@@ -1342,15 +1336,15 @@ namespace DBWalletDotNet
 				{
 					replacement = FieldKind.Text;
 				}
-				int num = NativeMethods.SetFieldKind(this.card, (ushort)existing, (DDCardRec.FieldKindCode)(short)replacement);
-				if (num != 0)
+				int result = NativeMethods.SetFieldKind(this.card, (ushort)existing, (DDCardRec.FieldKindCode)(short)replacement);
+				if (result != 0)
 				{
-					string text = "DDCardRec::SetFieldKind";
-					if (num == 1003)
+					string function = "DDCardRec::SetFieldKind";
+					if (result == 1003)
 					{
 						throw new CardOutOfSpaceException();
 					}
-					throw ErrorFactory.FromNativeError(text, num);
+					throw ErrorFactory.FromNativeError(function, result);
 				}
 			}
 		}
@@ -1576,7 +1570,7 @@ namespace DBWalletDotNet
 			{
 				if (!string.IsNullOrEmpty(fieldValue))
 				{
-                    DateTime dateTime2 = this.DateFromFieldValue(fieldValue);
+                    this.DateFromFieldValue(fieldValue);
 				}
 			}
 			catch (ErrnoException)

@@ -162,23 +162,17 @@ namespace DBWalletDotNet
 				i = 0;
 				while (i < allCards.Count)
 				{
-					long num;
-					num = allCards[i];
+					long id;
+					id = allCards[i];
 					Card card;
-					card = new Card(walletFile, num);
+					card = new Card(walletFile, id);
 					CardKind? kind;
 					kind = card.Kind;
 					// Freeform cards are left out of the list. Kind and StandardIcon must have
 					// values, or .Value throws.
 					if (kind.Value != CardKind.Freeform)
 					{
-						CardKind? kind2;
-						CardKind? kind3;
-						StandardIcon? standardIcon;
-						kind2 = card.Kind;
-						kind3 = kind2;
-						standardIcon = card.StandardIcon;
-						list.Add(new TemplateListItem(card.Name, num, standardIcon.Value, kind3.Value));
+						list.Add(new TemplateListItem(card.Name, id, card.StandardIcon.Value, card.Kind.Value));
 					}
 					i++;
 				}
@@ -196,17 +190,13 @@ namespace DBWalletDotNet
 			try
 			{
 				Open(false, false);
-				string name;
-				name = DefaultCategoryName;
-				long num;
-				num = walletFile.Categories.IdFromName(name);
+				long categoryId;
+				categoryId = walletFile.Categories.IdFromName(DefaultCategoryName);
 				// The duplicate-name check (error 371) runs only when the default category already
 				// exists and duplicates are disallowed.
-				if (num != 0L && !WalletBase.AllowDuplicateNames)
+				if (categoryId != 0L && !WalletBase.AllowDuplicateNames)
 				{
-					long num2;
-					num2 = walletFile.Cards.IdFromName(num, templateName);
-					if (num2 != 0L)
+					if (walletFile.Cards.IdFromName(categoryId, templateName) != 0L)
 					{
 						throw ErrorFactory.Codes.CreateError(371u);
 					}
@@ -238,28 +228,26 @@ namespace DBWalletDotNet
 		[return: MarshalAs(UnmanagedType.U1)]
 		public bool DoesNameExist(string name)
 		{
-			byte result;
+			bool result;
 			try
 			{
 				Open(false, false);
-				string name2;
-				name2 = DefaultCategoryName;
 				long id;
-				id = walletFile.Categories.IdFromName(name2);
+				id = walletFile.Categories.IdFromName(DefaultCategoryName);
 				if (id != 0L)
 				{
-					result = (walletFile.Cards.NameExists(id, name) ? ((byte)1) : ((byte)0));
+					result = walletFile.Cards.NameExists(id, name);
 				}
 				else
 				{
-					result = 0;
+					result = false;
 				}
 			}
 			finally
 			{
 				walletFile.Close();
 			}
-			return result != 0;
+			return result;
 		}
 
 		[return: MarshalAs(UnmanagedType.U1)]
@@ -371,7 +359,6 @@ namespace DBWalletDotNet
 			}
 			int remainingTries;
 			remainingTries = 0;
-			int num;
 			if (cachedPassword == null)
 			{
 				// This loop ends only on an accepted password, which is then cached. Each
@@ -390,8 +377,7 @@ namespace DBWalletDotNet
 						{
 							remainingTries++;
 						}
-						num = ((cachedPassword != null) ? 1 : 0);
-						if (num != 0)
+						if (cachedPassword != null)
 						{
 							break;
 						}
