@@ -79,14 +79,14 @@ namespace DBWalletDotNet
             }
             EnsureLoaded();
             ThrowIfNotOk("DDCardRec::SetType", NativeMethods.SetType(nativeHandle, (short)kind.Value));
-            return NativeMethods.FindFirstFieldWithKind(nativeHandle, (CardRec.NativeFieldKind)(short)fieldKind);
+            return NativeMethods.FindFirstFieldWithKind(nativeHandle, (CardRec.NativeFieldKind)fieldKind);
         }
 
         public void SetFieldKind(int fieldId, FieldKind fieldKind)
         {
             EnsureLoaded();
             ReleaseExclusiveFieldKind(fieldId, fieldKind);
-            ThrowIfNotOk("DDCardRec::SetFieldKind", NativeMethods.SetFieldKind(nativeHandle, (ushort)fieldId, (CardRec.NativeFieldKind)(short)fieldKind));
+            ThrowIfNotOk("DDCardRec::SetFieldKind", NativeMethods.SetFieldKind(nativeHandle, (ushort)fieldId, (CardRec.NativeFieldKind)fieldKind));
         }
 
         public void SetFieldKindToDefault(int fieldId)
@@ -106,7 +106,7 @@ namespace DBWalletDotNet
             EnsureLoaded();
             // A null pointer means the field is absent and gives null, which is distinct from an
             // empty string.
-            char* value = (char*)NativeMethods.GetCharField((RecordBase*)nativeHandle, (ushort)fieldId);
+            char* value = NativeMethods.GetCharField((RecordBase*)nativeHandle, (ushort)fieldId);
             if (value == null)
             {
                 return null;
@@ -181,7 +181,7 @@ namespace DBWalletDotNet
         {
             get
             {
-                char* value = (char*)NativeMethods.GetCharField((RecordBase*)nativeHandle, 32770);
+                char* value = NativeMethods.GetCharField((RecordBase*)nativeHandle, 32770);
                 if (value == null)
                 {
                     return null;
@@ -291,7 +291,7 @@ namespace DBWalletDotNet
             get
             {
                 EnsureLoaded();
-                char* value = (char*)NativeMethods.GetCharField((RecordBase*)nativeHandle, Fields.Common.Notes);
+                char* value = NativeMethods.GetCharField((RecordBase*)nativeHandle, Fields.Common.Notes);
                 if (value == null)
                 {
                     return null;
@@ -312,7 +312,7 @@ namespace DBWalletDotNet
         {
             get
             {
-                char* value = (char*)NativeMethods.GetCharField((RecordBase*)nativeHandle, NativeMethods.CustomIconField);
+                char* value = NativeMethods.GetCharField((RecordBase*)nativeHandle, NativeMethods.CustomIconField);
                 if (value != null)
                 {
                     return new string(value);
@@ -865,12 +865,11 @@ namespace DBWalletDotNet
             {
                 // Unlike most members, this returns null when there is no native record instead of
                 // calling into it.
-                CardRec* handle = nativeHandle;
-                if (handle == null)
+                if (nativeHandle == null)
                 {
                     return null;
                 }
-                char* name = (char*)NativeMethods.GetCharField((RecordBase*)handle, 32783);
+                char* name = NativeMethods.GetCharField((RecordBase*)nativeHandle, 32783);
                 if (name == null)
                 {
                     return null;
@@ -888,12 +887,11 @@ namespace DBWalletDotNet
             get
             {
                 // Returns false instead of calling into a missing native record.
-                CardRec* handle = nativeHandle;
-                if (handle == null)
+                if (nativeHandle == null)
                 {
                     return false;
                 }
-                return NativeMethods.IsEmergencyResetCard(handle);
+                return NativeMethods.IsEmergencyResetCard(nativeHandle);
             }
         }
 
@@ -1228,7 +1226,7 @@ namespace DBWalletDotNet
             {
                 replacement = FieldKind.Text;
             }
-            ThrowIfNotOk("DDCardRec::SetFieldKind", NativeMethods.SetFieldKind(nativeHandle, (ushort)existingField, (CardRec.NativeFieldKind)(short)replacement));
+            ThrowIfNotOk("DDCardRec::SetFieldKind", NativeMethods.SetFieldKind(nativeHandle, (ushort)existingField, (CardRec.NativeFieldKind)replacement));
         }
 
         private static uint GetDefaultLabelId(CardKind cardKind, int fieldId)
